@@ -1,0 +1,230 @@
+using System;
+using Boo.Lang.Runtime;
+
+[System.Serializable]
+public class inputTouchAllLevels : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.Texture2D button_T;
+
+	public UnityEngine.Texture2D button_TU;
+
+	public UnityEngine.Texture2D button_TH;
+
+	private UnityEngine.Camera myCamera;
+
+	private bool flagWasPressed;
+
+	private bool notPlayed;
+
+	public int num;
+
+	public UnityEngine.GUITexture butNum;
+
+	private string status;
+
+	public UnityEngine.GUITexture GUIBG;
+
+	public UnityEngine.GUITexture Loading;
+
+	/// <summary>
+	/// Builds one level-select cell. Each overlay copy of butNum sits at z 2, in front of the
+	/// button, and copies its pixelInset so it lines up. The texture for level num is the resource
+	/// named by the number alone.
+	/// </summary>
+	public virtual void Start()
+	{
+		UnityEngine.GameObject cameraObject = UnityEngine.GameObject.Find("camera_Main");
+		myCamera = cameraObject.camera;
+		status = UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", num), "Status"));
+		// Locked levels get the number at 10% alpha and the button_TU texture. Update then ignores
+		// touches on them.
+		if (status == "unavailable")
+		{
+			UnityEngine.GUITexture numberTexture = null;
+			numberTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)butNum, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
+			numberTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(RuntimeServices.op_Addition(string.Empty, num));
+			numberTexture.guiTexture.pixelInset = ((UnityEngine.Component)this).guiTexture.pixelInset;
+			int numberDepth = 2;
+			UnityEngine.Vector3 position = ((UnityEngine.Component)numberTexture).transform.position;
+			position.z = numberDepth;
+			((UnityEngine.Component)numberTexture).transform.position = position;
+			float alpha = 0.1f;
+			UnityEngine.Color color = numberTexture.color;
+			color.a = alpha;
+			numberTexture.color = color;
+			guiTexture.texture = (UnityEngine.Texture)button_TU;
+		}
+		else
+		{
+			UnityEngine.GUITexture numberTexture = null;
+			numberTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)butNum, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
+			numberTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(RuntimeServices.op_Addition(string.Empty, num));
+			int numberDepth = 2;
+			UnityEngine.Vector3 position = ((UnityEngine.Component)numberTexture).transform.position;
+			position.z = numberDepth;
+			((UnityEngine.Component)numberTexture).transform.position = position;
+			((UnityEngine.Component)numberTexture).guiTexture.pixelInset = ((UnityEngine.Component)this).guiTexture.pixelInset;
+			guiTexture.texture = (UnityEngine.Texture)button_T;
+			// Level 22 never shows a medal badge.
+			if (num == 22)
+			{
+				return;
+			}
+			if (status == "gold")
+			{
+				UnityEngine.GUITexture medalTexture = null;
+				medalTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)butNum, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
+				medalTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load("gold");
+				int medalDepth = 2;
+				UnityEngine.Vector3 medalPosition = ((UnityEngine.Component)medalTexture).transform.position;
+				medalPosition.z = medalDepth;
+				((UnityEngine.Component)medalTexture).transform.position = medalPosition;
+				((UnityEngine.Component)medalTexture).guiTexture.pixelInset = ((UnityEngine.Component)this).guiTexture.pixelInset;
+			}
+			if (status == "silver")
+			{
+				UnityEngine.GUITexture medalTexture = null;
+				medalTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)butNum, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
+				medalTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load("silver");
+				int medalDepth = 2;
+				UnityEngine.Vector3 medalPosition = ((UnityEngine.Component)medalTexture).transform.position;
+				medalPosition.z = medalDepth;
+				((UnityEngine.Component)medalTexture).transform.position = medalPosition;
+				((UnityEngine.Component)medalTexture).guiTexture.pixelInset = ((UnityEngine.Component)this).guiTexture.pixelInset;
+			}
+			if (status == "bronze")
+			{
+				UnityEngine.GUITexture medalTexture = null;
+				medalTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)butNum, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
+				medalTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load("bronze");
+				int medalDepth = 2;
+				UnityEngine.Vector3 medalPosition = ((UnityEngine.Component)medalTexture).transform.position;
+				medalPosition.z = medalDepth;
+				((UnityEngine.Component)medalTexture).transform.position = medalPosition;
+				((UnityEngine.Component)medalTexture).guiTexture.pixelInset = ((UnityEngine.Component)this).guiTexture.pixelInset;
+			}
+		}
+	}
+
+	/// <summary>
+	/// A tap counts only if Began and Ended both land on the button. Moving off it clears
+	/// flagWasPressed, so lifting the finger there does nothing. The loop runs at most once.
+	/// </summary>
+	public virtual void Update()
+	{
+		if (status == "unavailable")
+		{
+			return;
+		}
+		while (UnityEngine.Input.touchCount > 0)
+		{
+			UnityEngine.GUITexture background = null;
+			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Began && ((UnityEngine.GUIElement)guiTexture).HitTest(UnityEngine.Input.GetTouch(0).position, myCamera))
+			{
+				flagWasPressed = true;
+				guiTexture.texture = (UnityEngine.Texture)button_TH;
+				break;
+			}
+			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Moved && !((UnityEngine.GUIElement)guiTexture).HitTest(UnityEngine.Input.GetTouch(0).position, myCamera))
+			{
+				flagWasPressed = false;
+				guiTexture.texture = (UnityEngine.Texture)button_T;
+				break;
+			}
+			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)guiTexture).HitTest(UnityEngine.Input.GetTouch(0).position, myCamera) && flagWasPressed)
+			{
+				flagWasPressed = false;
+				// Level 22 opens only when TotallySaved is 210, which means gold on all of levels
+				// 1 to 21. Otherwise dialog22Lvl is loaded instead.
+				if (num == 22)
+				{
+					totallySaved();
+					if (UnityEngine.PlayerPrefs.GetInt("TotallySaved") != 210)
+					{
+						UnityEngine.Application.LoadLevel("dialog22Lvl");
+						break;
+					}
+					// Marks the level as opened, then shows the background at z 10 so it covers
+					// the grid during the load.
+					UnityEngine.PlayerPrefs.SetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", num), "FirstLoad"), 1);
+					background = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)GUIBG);
+					int loadingDepth = 10;
+					UnityEngine.Vector3 loadingPosition = ((UnityEngine.Component)background).transform.position;
+					loadingPosition.z = loadingDepth;
+					((UnityEngine.Component)background).transform.position = loadingPosition;
+					UnityEngine.Object.Instantiate((UnityEngine.Object)Loading);
+					UnityEngine.Application.LoadLevel(RuntimeServices.op_Addition(RuntimeServices.op_Addition("scene", num), "g"));
+					break;
+				}
+				// Level 1 loads the tutorial scene and shows no Loading overlay.
+				if (num == 1)
+				{
+					UnityEngine.PlayerPrefs.SetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", num), "FirstLoad"), 1);
+					background = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)GUIBG);
+					int tutorialDepth = 10;
+					UnityEngine.Vector3 tutorialPosition = ((UnityEngine.Component)background).transform.position;
+					tutorialPosition.z = tutorialDepth;
+					((UnityEngine.Component)background).transform.position = tutorialPosition;
+					UnityEngine.Application.LoadLevel("tutorial");
+					break;
+				}
+				// Other levels load the scene named "scene" + num + "g", for example scene5g.
+				UnityEngine.PlayerPrefs.SetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", num), "FirstLoad"), 1);
+				background = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)GUIBG);
+				int levelDepth = 10;
+				UnityEngine.Vector3 levelPosition = ((UnityEngine.Component)background).transform.position;
+				levelPosition.z = levelDepth;
+				((UnityEngine.Component)background).transform.position = levelPosition;
+				UnityEngine.Object.Instantiate((UnityEngine.Object)Loading);
+				UnityEngine.Application.LoadLevel(RuntimeServices.op_Addition(RuntimeServices.op_Addition("scene", num), "g"));
+				break;
+			}
+			// A cancelled touch resets the button wherever the finger is.
+			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Canceled)
+			{
+				flagWasPressed = false;
+				guiTexture.texture = (UnityEngine.Texture)button_T;
+				break;
+			}
+			break;
+		}
+	}
+
+	/// <summary>
+	/// Same weights as guiStarsNumbers.totallySaved: bronze 5, silver 8, gold 10 over levels 1 to
+	/// 21. The 210 check for level 22 depends on these weights.
+	/// </summary>
+	public virtual void totallySaved()
+	{
+		int value = 0;
+		int total = 0;
+		for (int level = 1; level <= 21; level++)
+		{
+			if (UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", level), "Status")) == "bronze")
+			{
+				value = 5;
+			}
+			else
+			{
+				if (UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", level), "Status")) == "silver")
+				{
+					value = 8;
+				}
+				else
+				{
+					if (UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", level), "Status")) == "gold")
+					{
+						value = 10;
+					}
+				}
+			}
+			total += value;
+			value = 0;
+		}
+		UnityEngine.PlayerPrefs.SetInt("TotallySaved", total);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,83 @@
+using UnityEngine;
+
+/// <summary>
+/// Story screen: a full tap shows a backdrop and loading image, then loads the level-select scene.
+/// </summary>
+[System.Serializable]
+public class inputTouchStory : MonoBehaviour
+{
+	private Camera myCamera;
+	private bool flagWasPressed;
+	
+	public GUITexture GUIBG;
+	public GUITexture Loading;
+	
+	public virtual void Start()
+	{
+		
+		myCamera = GameObject.Find("camera_Main").camera;
+	}
+	
+	
+	
+	public virtual void Update()
+	{
+		if ( Input.touchCount > 0 )
+		{
+			GUITexture guiBG = null;
+			
+			if ( Input.GetTouch(0).phase == TouchPhase.Began )
+			{
+				if ( guiTexture.HitTest(Input.GetTouch(0).position, myCamera) )
+				{
+					flagWasPressed = true;
+					return;
+				}
+			}
+			
+			if ( Input.GetTouch(0).phase == TouchPhase.Moved )
+			{
+				if ( !guiTexture.HitTest(Input.GetTouch(0).position, myCamera) )
+				{
+					flagWasPressed = false;
+					return;
+				}
+			}
+			
+			if ( Input.GetTouch(0).phase == TouchPhase.Ended )
+			{
+				if ( guiTexture.HitTest(Input.GetTouch(0).position, myCamera) && flagWasPressed )
+				{
+					flagWasPressed = false;
+					
+					
+					guiBG = (GUITexture)Instantiate(GUIBG);
+					Vector3 v = guiBG.transform.position;
+					// z = 10 puts the backdrop in front of other GUI textures with a lower z.
+					v.z = 10;
+					guiBG.transform.position = v;
+					
+					Instantiate(Loading);
+					
+					
+					
+					// The backdrop and loading image are only seen while the scene load runs.
+					Application.LoadLevel("allLevels");
+					
+					return;
+				}
+			}
+			
+			
+			
+			
+			if ( Input.GetTouch(0).phase == TouchPhase.Canceled )
+			{
+				flagWasPressed = false;
+			}
+		}
+	} //end update
+	
+	
+	
+} //end class

@@ -1,0 +1,129 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using Object=UnityEngine.Object;
+
+[Serializable()]
+public class resolution : MonoBehaviour
+{
+	private GameObject md;
+
+	private mdManager mdScript;
+
+	public bool loadUPGRADE;
+
+	public bool loadUPGRADEinLevel;
+
+	public bool loadBUY;
+
+	public bool loadSTART;
+
+	public bool loadAllLevels;
+
+	public bool dialogPrincess;
+
+	public bool dialogNewGame;
+
+	public bool dialog0Stars;
+
+	public bool LAGscreen;
+
+	public bool ADscreen;
+
+	public bool ADExitscreen;
+
+	private string res;
+
+	public resolution()
+	{
+		this.res = "_large";
+	}
+
+	public virtual void Awake()
+	{
+		if (this.LAGscreen)
+			AdunionUnityIns.Instance.InitAdunionInsCs();
+		else
+			AdunionUnityIns.Instance.CloseBannerAdCs();
+	}
+
+	/// <summary>
+	/// The first frame is yielded before the ad call and another before the screen check, so both
+	/// run after every Awake has finished.
+	/// </summary>
+	public virtual IEnumerator Start()
+	{
+		yield return null;
+		if (this.LAGscreen)
+			AdunionUnityIns.Instance.ShowFullScreenAdCs("gamestart");
+		yield return null;
+		// Only the LAG screen checks the width. Below 480 pixels wide it switches to the "_small"
+		// scenes and stays on this screen, moving the black texture; on wider screens it loads
+		// START_large and stops.
+		if (this.LAGscreen && Screen.width < 480)
+		{
+			this.res = "_small";
+			if (this.LAGscreen)
+			{
+				int newY = -5;
+				Vector3 blackPos = GameObject.Find("BlackGUITexture").guiTexture.transform.position;
+				blackPos.y = newY;
+				GameObject.Find("BlackGUITexture").guiTexture.transform.position = blackPos;
+			}
+		}
+		else if (this.LAGscreen)
+		{
+			Application.LoadLevel(RuntimeServices.op_Addition("START", this.res));
+			yield break;
+		}
+		if ((bool)GameObject.Find("mdManager"))
+		{
+			this.md = GameObject.Find("mdManager");
+			this.mdScript = (mdManager)this.md.GetComponent("mdManager");
+			// Once BOUGHT equals "bought1OO", the ad screens are skipped and the scene that
+			// follows the ad is loaded instead.
+			if (this.ADscreen && mdManager.BOUGHT == "bought1OO")
+			{
+				Application.LoadLevel(RuntimeServices.op_Addition("UPGRADES_InLevel", this.res));
+				yield break;
+			}
+			if (this.ADExitscreen && mdManager.BOUGHT == "bought1OO")
+			{
+				Application.LoadLevel(RuntimeServices.op_Addition("allLevels", this.res));
+				yield break;
+			}
+		}
+		// The first true flag wins, so when several are set the order of this chain decides which
+		// scene is loaded. Scene names are the base name plus "_large" or "_small".
+		if (this.loadUPGRADE)
+			Application.LoadLevel(RuntimeServices.op_Addition("UPGRADES", this.res));
+		else if (this.loadUPGRADEinLevel)
+			Application.LoadLevel(RuntimeServices.op_Addition("UPGRADES_InLevel", this.res));
+		else if (this.loadBUY)
+			Application.LoadLevel(RuntimeServices.op_Addition("BUY", this.res));
+		else if (this.loadSTART)
+			Application.LoadLevel(RuntimeServices.op_Addition("START", this.res));
+		else if (this.loadAllLevels)
+			Application.LoadLevel(RuntimeServices.op_Addition("allLevels", this.res));
+		else if (this.dialogPrincess)
+			Application.LoadLevel(RuntimeServices.op_Addition("dialog22Lvl", this.res));
+		else if (this.dialogNewGame)
+			Application.LoadLevel(RuntimeServices.op_Addition("dialogNewGame", this.res));
+		else if (this.dialog0Stars)
+			Application.LoadLevel(RuntimeServices.op_Addition("0Stars", this.res));
+		else if (this.ADscreen)
+			Application.LoadLevel(RuntimeServices.op_Addition("ad", this.res));
+		else if (this.ADExitscreen)
+			Application.LoadLevel(RuntimeServices.op_Addition("ad_Exit", this.res));
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}
