@@ -159,6 +159,8 @@ public class finishLevel : MonoBehaviour {
 			f_digitSaved2 = (GUITexture) Object.Instantiate(GUI_digitSaved2);
 			f_startContinue = (GUITexture) Object.Instantiate(startContinue);
 		}
+		foreach (GUITexture digit in new GUITexture[] { f_digitAttempts0, f_digitAttempts1, f_digitAttempts2, f_digitPoints0, f_digitSaved0, f_digitSaved1, f_digitSaved2 })
+			digit.SendMessage("setFlagSetGUIValues", flagMedalHasNotChanged);
 		
 		yield return new WaitForSeconds(2.5f);
 		

@@ -11,11 +11,11 @@ public class gui_LoadLevel : UnityEngine.MonoBehaviour
 	}
 
 	/// <summary>
-	/// Always opens scene2g, whatever myLevel holds.
+	/// Opens the level scene of myLevel, e.g. scene2g for the default 2.
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		UnityEngine.Application.LoadLevel("scene2g");
+		UnityEngine.Application.LoadLevel("scene" + myLevel + "g");
 	}
 
 	public virtual void Main()

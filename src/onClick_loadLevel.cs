@@ -25,7 +25,7 @@ public class onClick_loadLevel : UnityEngine.MonoBehaviour
 	{
 	}
 
-	public virtual void touch()
+	public virtual void onClick()
 	{
 		// Touches do nothing while setUnavailable(true) is in effect.
 		if(flagUnavailable)

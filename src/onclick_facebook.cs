@@ -6,7 +6,7 @@ public class onclick_facebook : UnityEngine.MonoBehaviour
 	/// <summary>
 	/// The link is chosen by the GameObject name; names not listed do nothing.
 	/// </summary>
-	public virtual void touch()
+	public virtual void onClick()
 	{ 
 		if(gameObject.name == "facebook")
 			UnityEngine.Application.OpenURL("http://www.facebook.com/pages/WelraRia/100000000000000");

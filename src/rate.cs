@@ -8,7 +8,7 @@ public class rate : MonoBehaviour
     {
     }
 
-    public virtual void touch()
+    public virtual void onClick()
     {
         // The object's name picks the store page to open. Other names do nothing.
         if (gameObject.name == "buttonRate")
