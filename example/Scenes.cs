@@ -3,6 +3,7 @@
 // attached and their public fields set as the scene would set them; prefabs are what the scripts
 // instantiate. Art is blank placeholder textures.
 using System;
+using System.Linq;
 using UnityEngine;
 
 public static class Scenes
@@ -164,7 +165,9 @@ public static class Scenes
 
 	static GameObject GameButton(string name, float x, float y, bool prefab = false)
 	{
-		return Gui(name, x, y, 60, 60, prefab).Add<gui_Show>(s => { s.showX = x; s.showY = y; }).Add<inputTouchGameButtons>(b =>
+		GameObject button = Gui(name, x, y, 60, 60, prefab);
+		button.guiTexture.texture = Tex(name + "_T");
+		return button.Add<gui_Show>(s => { s.showX = x; s.showY = y; }).Add<inputTouchGameButtons>(b =>
 		{
 			b.button_T = Tex(name + "_T");
 			b.button_TH = Tex(name + "_TH");
@@ -198,7 +201,12 @@ public static class Scenes
 			.Add<pushBall>(p => p.nextLevel = level + 1).Add<BallRestart>();
 		Obj("zoomTarget", 60, 30, -80);
 		Obj("emptyCameraPrison", 4, 12, -30);
-		GameObject path = Obj("Path", 13.13783f, 3, -0.292505f);
+		GameObject path = Obj(level == 22 ? "PathLvl22" : "Path", 13.13783f, 3, -0.292505f);
+		if (level == 22)
+		{
+			path.Add<Renderer>(r => r.materials = new Material[9].Select(m => new Material()).ToArray()).Add<pathLvl22>();
+			Gui("finishWhite", 0.5f, 0.5f, 800, 480).Add<gui_Show>(w => { w.showX = 0.5f; w.showY = 0.5f; }).Add<finishWhite>();
+		}
 		GameObject jailBall = Host.Prefab("jailBall").Add<Rigidbody>(r => r.useGravity = false).Add<jailBall>();
 		Obj("Jail", 3.787889f, 8, -0.409347f).Add<Renderer>(r => r.materials = new[] { new Material(), new Material(), new Material() }).Add<jail>(j => j.jailBall = jailBall);
 		Obj("wallNEW").Add<ay>();

@@ -348,9 +348,9 @@ namespace UnityEngine
 		{
 			foreach (MonoBehaviour b in target.components.OfType<MonoBehaviour>().ToList())
 			{
-				MethodInfo m = Method(b.GetType(), message, 1);
+				MethodInfo m = Method(b.GetType(), message, value == null ? 0 : 1);
 				if (m != null && b.enabled && target.live)
-					Invoke(b, m, new[] { value });
+					Invoke(b, m, value == null ? null : new[] { value });
 			}
 		}
 
