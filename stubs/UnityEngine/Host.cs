@@ -354,14 +354,16 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Hover and clicks go to the topmost GUITexture under the mouse (highest z).</summary>
+		private const int IgnoreRaycast = 2;
+
+		/// <summary>Hover and clicks go to the topmost GUITexture under the mouse (highest z), as in Unity not on the Ignore Raycast layer.</summary>
 		private static void MouseEvents()
 		{
 			if (nextHover.HasValue)
 			{
 				Input.mousePosition = nextHover.Value;
 				nextHover = null;
-				GUITexture over = objects.Where(o => o.live)
+				GUITexture over = objects.Where(o => o.live && o.layer != IgnoreRaycast)
 					.Select(o => o.guiTexture)
 					.Where(g => g != null && g.enabled && g.HitTest(Input.mousePosition))
 					.OrderBy(g => g.transform.position.z)
