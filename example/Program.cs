@@ -79,11 +79,11 @@ static class Program
 		Transform ball = GameObject.Find("ball_Main").transform;
 		Say("camera at " + GameObject.Find("camera_Main").transform.position + "; ball at " + ball.position + "; tap the play area");
 		Host.Tap(400, 200);
-		Host.Seconds(3);
+		Host.Seconds(4);
 		Say("ball at " + ball.position + ", countdown shows " + Scenes.Shown("GUI_count"));
 		Host.Seconds(3);
 		Say("countdown shows " + Scenes.Shown("GUI_count"));
-		Host.Seconds(12);
+		Host.Seconds(11);
 		Prefs("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status", "lvl" + (PlayerPrefs.GetInt("LEVEL") + 1) + "Status", "POINTS");
 		Say("camera at " + GameObject.Find("camera_Main").transform.position + "; jail balls freed: "
 			+ Host.Objects().Count(o => o.name == "jailBall(Clone)" && o.transform.position.y < 5.4f) + " of "
