@@ -8,8 +8,6 @@ using UnityEngine;
 
 public static class Scenes
 {
-	public const float Width = 800, Height = 480;
-
 	/// <summary>Registers the builders of the levels the example visits.</summary>
 	public static void Install()
 	{

@@ -191,11 +191,6 @@ namespace UnityEngine
 			return owner.GetComponent(type);
 		}
 
-		public Component GetComponent(string type)
-		{
-			return owner.GetComponent(type);
-		}
-
 		public T GetComponent<T>() where T : Component
 		{
 			return owner.GetComponent<T>();

@@ -41,7 +41,6 @@ namespace UnityEngine
 		public static float timeScale { get; set; } = 1;
 		public static float fixedDeltaTime { get { return 0.02f; } }
 		public static float deltaTime { get { return 0.02f * timeScale; } }
-		public static float time { get { return (float)Host.time; } }
 	}
 
 	public static class Input
