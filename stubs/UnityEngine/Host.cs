@@ -256,13 +256,16 @@ namespace UnityEngine
 				StartRoutine(b, routine);
 		}
 
-		internal static void Send(GameObject target, string message, object[] args)
+		/// <summary>SendMessage; an engine event (collision, mouse) goes only to enabled scripts and needs no receiver.</summary>
+		internal static void Send(GameObject target, string message, object[] args, bool engineEvent = false)
 		{
 			if (!target.live)
 				return;
 			bool received = false;
 			foreach (MonoBehaviour b in target.components.OfType<MonoBehaviour>().ToList())
 			{
+				if (engineEvent && !b.enabled)
+					continue;
 				MethodInfo m = Method(b.GetType(), message, 1) ?? Method(b.GetType(), message, 0);
 				if (m == null)
 					continue;
@@ -280,7 +283,7 @@ namespace UnityEngine
 				}
 				Invoke(b, m, pass);
 			}
-			if (!received)
+			if (!received && !engineEvent)
 				Debug.LogError("SendMessage " + message + " has no receiver! (" + target.name + ")");
 		}
 
@@ -338,20 +341,10 @@ namespace UnityEngine
 						touching.Remove((a, b));
 					else if (touching.Add((a, b)))
 					{
-						a.gameObject.SendMessageIfAny("OnCollisionEnter", new Collision { gameObject = b.gameObject });
-						b.gameObject.SendMessageIfAny("OnCollisionEnter", new Collision { gameObject = a.gameObject });
+						Send(a.gameObject, "OnCollisionEnter", new object[] { new Collision { gameObject = b.gameObject } }, true);
+						Send(b.gameObject, "OnCollisionEnter", new object[] { new Collision { gameObject = a.gameObject } }, true);
 					}
 				}
-		}
-
-		private static void SendMessageIfAny(this GameObject target, string message, object value)
-		{
-			foreach (MonoBehaviour b in target.components.OfType<MonoBehaviour>().ToList())
-			{
-				MethodInfo m = Method(b.GetType(), message, value == null ? 0 : 1);
-				if (m != null && b.enabled && target.live)
-					Invoke(b, m, value == null ? null : new[] { value });
-			}
 		}
 
 		private const int IgnoreRaycast = 2;
@@ -371,14 +364,14 @@ namespace UnityEngine
 				if (over != hovered)
 				{
 					if (hovered)
-						hovered.gameObject.SendMessageIfAny("OnMouseExit", null);
+						Send(hovered.gameObject, "OnMouseExit", null, true);
 					hovered = over;
 					if (over)
-						over.gameObject.SendMessageIfAny("OnMouseEnter", null);
+						Send(over.gameObject, "OnMouseEnter", null, true);
 				}
 			}
 			if (click.HasValue && hovered && hovered.HitTest(click.Value))
-				hovered.gameObject.SendMessageIfAny("OnMouseDown", null);
+				Send(hovered.gameObject, "OnMouseDown", null, true);
 		}
 
 		internal static Object Instantiate(Object original, Vector3? position, Quaternion? rotation)
