@@ -30,16 +30,16 @@ public void Start () {
 
 public void Update () {
 if(Input.touchCount > 0){
-	// Touches in the bottom 70 pixels or the top border strip are ignored so on-screen buttons
-	// there do not steer the ball.
-	if (Input.GetTouch(0).position.y <= 70) {
+	// Touches that begin in the bottom 70 pixels or the top border strip are ignored so on-screen
+	// buttons there do not steer the ball.
+	if (Input.GetTouch(0).position.y <= 70 && Input.GetTouch(0).phase == TouchPhase.Began) {
 		return;
 	}
-	if(Input.GetTouch(0).position.y >= screenHeight - border){
+	if(Input.GetTouch(0).position.y >= screenHeight - border && Input.GetTouch(0).phase == TouchPhase.Began){
 		return;
 	}
-	// Began sets both flags; Ended and Canceled clear both, so a lost touch does not leave the
-	// ball pressed.
+	// Began on the zone sets both flags; Ended and Canceled clear both wherever the touch lifts, so
+	// a touch that slid off the zone does not leave the ball pressed.
 	if(Input.GetTouch(0).phase == TouchPhase.Began){
 		if(GetComponent<GUITexture>().HitTest(Input.GetTouch(0).position, myCamera)){
 			ball.SendMessage("setFlagMouseDown", true);
@@ -48,17 +48,13 @@ if(Input.touchCount > 0){
 	}
 	
 	if(Input.GetTouch(0).phase == TouchPhase.Ended){
-		if(GetComponent<GUITexture>().HitTest(Input.GetTouch(0).position, myCamera)){
-			ball.SendMessage("setFlagMouseDown", false);
-			ball.SendMessage("setFlagTapBegan", false);
-		}
+		ball.SendMessage("setFlagMouseDown", false);
+		ball.SendMessage("setFlagTapBegan", false);
 	}
 	
 	if(Input.GetTouch(0).phase == TouchPhase.Canceled){
-		if(GetComponent<GUITexture>().HitTest(Input.GetTouch(0).position, myCamera)){
-			ball.SendMessage("setFlagMouseDown", false);
-			ball.SendMessage("setFlagTapBegan", false);
-		}
+		ball.SendMessage("setFlagMouseDown", false);
+		ball.SendMessage("setFlagTapBegan", false);
 	}
 }
 }

@@ -13,7 +13,7 @@ public class guiStarsNumbers : UnityEngine.MonoBehaviour
 
 	private UnityEngine.Texture2D digitTex;
 
-	private string myString;
+	private string myString = string.Empty;
 
 	public bool thisIsPTS;
 
@@ -61,7 +61,7 @@ public class guiStarsNumbers : UnityEngine.MonoBehaviour
 				if (thisIsPoints)
 				{
 					// Shows the medal of the current LEVEL as 1, 2 or 3. For any other status
-					// myString keeps its previous value, which is null on the first Start.
+					// myString stays empty and the texture is left unchanged.
 					if (UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", UnityEngine.PlayerPrefs.GetInt("LEVEL")), "Status")) == "bronze")
 					{
 						myString = "1";

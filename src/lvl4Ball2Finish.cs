@@ -106,9 +106,9 @@ public class lvl4Ball2Finish : UnityEngine.MonoBehaviour
 			}
 		}
 
-		// Cleanup tests only the x band, so it also runs after a finished countdown if x has left
-		// the band.
-		if (transform.position.x <= finishX1 || !(transform.position.x < finishX2))
+		// Cleanup runs whenever the ball is outside the box, so a broken countdown clears
+		// countStarted and a new one can start.
+		if (transform.position.x <= finishX1 || !(transform.position.x < finishX2) || transform.position.y <= finishY1 || transform.position.y >= finishY2 || transform.position.z >= 3f || transform.position.z <= -3f)
 		{
 			GameObject.Find("progress2D").SendMessage("flagStopScale");
 			GameObject.Find("overlayLeft").SendMessage("hide");

@@ -475,12 +475,15 @@ public class pushBall : MonoBehaviour
 
 	/// <summary>
 	/// Waits one frame before sending the layer reset. Each path object is checked first, because
-	/// most levels do not have them.
+	/// most levels do not have them. The layer flags are cleared so the next switch is sent again.
 	/// </summary>
 	public virtual IEnumerator changePathToLayer0OnRestart ()
 	{
 		yield return null;
 		
+		layerBottom = false;
+		layerTop = false;
+		layerMiddle = false;
 		if(pathLvl15)
 			pathLvl15.SendMessage("changeLayer", 0);
 		if(pathLvl10)

@@ -103,6 +103,14 @@ public class LevelTests : GameTest
 		Ball.position = new Vector3(25.8f, 6, 0);
 		Host.Tap(400, 60);
 		Assert.Equal(0, body.velocity.x);
+		Ball.position = new Vector3(50, 6, 0);
+		Host.Touch(TouchPhase.Began, 400, 200);
+		Host.Frame();
+		Host.Touch(TouchPhase.Ended, 400, 60);
+		Host.Frame();
+		Ball.position = new Vector3(25.8f, 6, 0);
+		Host.Frames(2);
+		Assert.Equal(0, body.velocity.x);
 	}
 
 	[Fact]
@@ -230,6 +238,13 @@ public class LevelTests : GameTest
 		Ball.position = new Vector3(170, 25, 0);
 		Host.Frame();
 		Assert.Equal(new[] { 8, 8, 0 }, new[] { bottom.layer, middle.layer, top.layer });
+		Ball.position = new Vector3(150, 15, 0);
+		Host.Frame();
+		Scenes.Tap("button_Restart");
+		Host.Frames(2);
+		Ball.position = new Vector3(150, 15, 0);
+		Host.Frame();
+		Assert.Equal(new[] { 8, 0, 8 }, new[] { bottom.layer, middle.layer, top.layer });
 	}
 
 	[Fact]
@@ -315,7 +330,8 @@ public class LevelTests : GameTest
 	[Fact]
 	public void Job9_FinishSavesTheMedalShowsTheResultsAndFreesTheJail()
 	{
-		StartLevel(2);
+		StartLevel(2, "available", () => Scenes.Gui("GUI_digitMedal", 0.5f, 0.5f).Add<guiStarsNumbers>(d => d.thisIsPoints = true));
+		Assert.Equal("-", Scenes.Shown("GUI_digitMedal"));
 		ZoomIn();
 		Host.Tap(400, 200);
 		Host.Seconds(4);
@@ -425,10 +441,12 @@ public class LevelTests : GameTest
 	{
 		StartLevel(4);
 		ZoomIn();
-		Scenes.Obj("ball2", 40, 6).Add<lvl4Ball2Finish>();
+		GameObject ball2 = Scenes.Obj("ball2", 40, 60).Add<lvl4Ball2Finish>();
+		Host.Seconds(1.5f);
+		ball2.transform.position = new Vector3(40, 6, 0);
 		Host.Seconds(3);
-		Assert.Equal("cd3", Scenes.Shown("GUI_count"));
-		Host.Seconds(3.5f);
+		Assert.Equal("cd2", Scenes.Shown("GUI_count"));
+		Host.Seconds(3);
 		Assert.Equal("gold", PlayerPrefs.GetString("lvl4Status"));
 	}
 
