@@ -33,11 +33,10 @@ public void drawWarning () {
 }
 
 public void destroy() {
-	// Destroy is given the GUITexture components, so the cloned GameObjects remain.
-	Destroy(f_BG);
-	Destroy(f_Title);
-	Destroy(f_digitSaved0);
-	Destroy(f_digitSaved1);
-	Destroy(f_digitSaved2);
+	Destroy(f_BG.gameObject);
+	Destroy(f_Title.gameObject);
+	Destroy(f_digitSaved0.gameObject);
+	Destroy(f_digitSaved1.gameObject);
+	Destroy(f_digitSaved2.gameObject);
 }
 }

@@ -59,7 +59,7 @@ public class guiForMouseDisable: MonoBehaviour {
 
     public void  hide () {
     
-        // Hide moves y to -5 but show only sets x, so show does not undo hide.
+        // Hide moves y to -5 and show brings it back to 0.5.
         int tmpVal = -5;
         Vector3 _tmpVar = this.transform.position; _tmpVar.y = tmpVal; this.transform.position = _tmpVar;
       
@@ -67,6 +67,6 @@ public class guiForMouseDisable: MonoBehaviour {
 
     public void  show () {
         float tmpVal = 0.5f;
-        Vector3 _tmpVar = this.transform.position; _tmpVar.x = tmpVal; this.transform.position = _tmpVar;
+        Vector3 _tmpVar = this.transform.position; _tmpVar.y = tmpVal; this.transform.position = _tmpVar;
     }
 }

@@ -60,12 +60,13 @@ public class onStart : UnityEngine.MonoBehaviour
 	[System.Diagnostics.DebuggerHiddenAttribute]
 	public virtual System.Collections.IEnumerator instantiate()
 	{
-		// Spawns jailStart every 6 seconds.
+		// Spawns jailStart 20 times, every 6 seconds.
 		int i = 20;
 		 
 		while(i > 0)
 		{
 			UnityEngine.Object.Instantiate(jailStart);
+			i--;
 
 			yield return new UnityEngine.WaitForSeconds(6f);
 		}

@@ -115,7 +115,7 @@ public class startJail : MonoBehaviour
 	public virtual void destroy()
 	{
 		Destroy(this.gameObject);
-		// The shadow instance is not destroyed here.
+		Destroy(this.i_shadow);
 		Destroy(this.i_particlesSaveUs);
 	}
 
