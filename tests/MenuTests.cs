@@ -39,10 +39,7 @@ public class MenuTests : GameTest
 		NewGame();
 		Assert.Equal("story", Application.loadedLevelName);
 		PlayerPrefs.SetString("lvl2Status", "gold");
-		Host.Load("START");
-		Host.Frame();
-		Scenes.Tap("buttonStartNewGame");
-		Host.Frame();
+		NewGame();
 		Assert.Equal("dialogNewGame", Application.loadedLevelName);
 		YesNoDialog();
 		Scenes.Tap("buttonYes");

@@ -20,7 +20,7 @@ public abstract class GameTest
 		mdManager.UPGRADE_Slow = 0;
 	}
 
-	/// <summary>First launch, then a tap on new game: progress as INITIATENEWGAME writes it, on the story screen.</summary>
+	/// <summary>START loads, then a tap on new game: on a first launch, progress as INITIATENEWGAME writes it, on the story screen.</summary>
 	protected static void NewGame()
 	{
 		Host.Load("START");
