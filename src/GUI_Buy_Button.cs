@@ -23,9 +23,9 @@ private int stars = 0;
 
 public void Start() {
 	if(thisIsBuy3Button && buy3Bought){
-		Color ag = GetComponent<GUITexture>().color;
-		ag.a = 0.1f;
-		GetComponent<GUITexture>().color = ag;
+		Color color = GetComponent<GUITexture>().color;
+		color.a = 0.1f;
+		GetComponent<GUITexture>().color = color;
 	}
 }
 

@@ -23,28 +23,25 @@ public class allLevelsButtons: MonoBehaviour {
         // any value but "unavailable" counts as playable.
         status = PlayerPrefs.GetString("lvl" + num + "Status");
 
-        GUITexture butNumTmp = null;
-
         if(status == "unavailable")
         {	    
             //Number
-            butNumTmp = (GUITexture)Instantiate(butNum, transform.position, Quaternion.identity);
-            butNumTmp.texture = (Texture)Resources.Load("" + num);
-            butNumTmp.guiTexture.pixelInset = this.guiTexture.pixelInset;
+            GUITexture numberTexture = (GUITexture)Instantiate(butNum, transform.position, Quaternion.identity);
+            numberTexture.texture = (Texture)Resources.Load("" + num);
+            numberTexture.guiTexture.pixelInset = this.guiTexture.pixelInset;
             // Overlays go to z = 2 so they draw above the button itself.
-            int tmpvalz = 2; var _tmpvarz = butNumTmp.transform.position; _tmpvarz.z = tmpvalz; butNumTmp.transform.position = _tmpvarz;
+            Vector3 position = numberTexture.transform.position; position.z = 2; numberTexture.transform.position = position;
             // The number on a locked level is drawn at alpha 0.1, nearly hidden.
-            float tmpvala = 0.1F; Color _tmpvara = butNumTmp.color; _tmpvara.a = tmpvala; butNumTmp.color = _tmpvara;
+            Color color = numberTexture.color; color.a = 0.1F; numberTexture.color = color;
             this.guiTexture.texture = butUnavailable;
         }
         else
         {
-            GUITexture medal = null;
             //Number
-            butNumTmp = (GUITexture)Instantiate(butNum, transform.position, Quaternion.identity);
-            butNumTmp.texture = (Texture)Resources.Load("" + num);
-            int tmpValx = 2; var _tmpVarX = butNumTmp.transform.position; _tmpVarX.z = tmpValx; butNumTmp.transform.position = _tmpVarX;
-            butNumTmp.guiTexture.pixelInset = this.guiTexture.pixelInset;
+            GUITexture numberTexture = (GUITexture)Instantiate(butNum, transform.position, Quaternion.identity);
+            numberTexture.texture = (Texture)Resources.Load("" + num);
+            Vector3 position = numberTexture.transform.position; position.z = 2; numberTexture.transform.position = position;
+            numberTexture.guiTexture.pixelInset = this.guiTexture.pixelInset;
             this.guiTexture.texture = butAvailable;
 
             // Level 22 never gets a medal overlay; it is the last level and only checks the gold
@@ -54,23 +51,23 @@ public class allLevelsButtons: MonoBehaviour {
 
             if(status == "gold")
             {	
-                medal = (GUITexture)Instantiate(butNum, transform.position, Quaternion.identity);
+                GUITexture medal = (GUITexture)Instantiate(butNum, transform.position, Quaternion.identity);
                 medal.texture = (Texture)Resources.Load("gold");
-                int tmpValy = 2; var _tmpVarY = medal.transform.position; _tmpVarY.z = tmpValy; medal.transform.position = _tmpVarY;
+                Vector3 medalPosition = medal.transform.position; medalPosition.z = 2; medal.transform.position = medalPosition;
                 medal.guiTexture.pixelInset = this.guiTexture.pixelInset;
             }
             if(status == "silver")
             {	
-                medal = (GUITexture)Instantiate(butNum, transform.position, Quaternion.identity);
+                GUITexture medal = (GUITexture)Instantiate(butNum, transform.position, Quaternion.identity);
                 medal.texture = (Texture)Resources.Load("silver");
-                int tmpValz = 2; var _tmpVarz = medal.transform.position; _tmpVarz.z = tmpValz; medal.transform.position = _tmpVarz;
+                Vector3 medalPosition = medal.transform.position; medalPosition.z = 2; medal.transform.position = medalPosition;
                 medal.guiTexture.pixelInset = this.guiTexture.pixelInset;
             }
             if(status == "bronze")
             {	
-                medal = (GUITexture)Instantiate(butNum, transform.position, Quaternion.identity);
+                GUITexture medal = (GUITexture)Instantiate(butNum, transform.position, Quaternion.identity);
                 medal.texture = (Texture)Resources.Load("bronze");
-                int tmpVala = 2; var _tmpVara = medal.transform.position; _tmpVara.z = tmpVala; medal.transform.position = _tmpVara;
+                Vector3 medalPosition = medal.transform.position; medalPosition.z = 2; medal.transform.position = medalPosition;
                 medal.guiTexture.pixelInset = this.guiTexture.pixelInset;
             }
         }
@@ -90,8 +87,6 @@ public class allLevelsButtons: MonoBehaviour {
     }
 
     public void  OnMouseDown () {
-        GUITexture gUIBGTmp = null;
-
         // Taps on locked levels do nothing.
         if(status != "unavailable")
         {	
@@ -112,8 +107,8 @@ public class allLevelsButtons: MonoBehaviour {
                     PlayerPrefs.SetInt("lvl" + num + "FirstLoad", 1);
                     // The background goes to z = 10 so it covers the whole menu while the scene
                     // loads.
-                    gUIBGTmp = (GUITexture)Instantiate(GUIBG);
-                    int tmpvalz = 10; var _tmpvarz = gUIBGTmp.transform.position; _tmpvarz.z = tmpvalz; gUIBGTmp.transform.position = _tmpvarz;
+                    GUITexture background = (GUITexture)Instantiate(GUIBG);
+                    Vector3 position = background.transform.position; position.z = 10; background.transform.position = position;
                     Instantiate(Loading);
                     // Scene names follow the pattern "scene" + level + "g", so a level 5 button
                     // loads "scene5g".
@@ -123,8 +118,8 @@ public class allLevelsButtons: MonoBehaviour {
             else
             {
                 PlayerPrefs.SetInt("lvl" + num + "FirstLoad", 1);
-                gUIBGTmp = (GUITexture)Instantiate(GUIBG);
-                int tmpvalz = 10; var _tmpvarz = gUIBGTmp.transform.position; _tmpvarz.z = tmpvalz; gUIBGTmp.transform.position = _tmpvarz;
+                GUITexture background = (GUITexture)Instantiate(GUIBG);
+                Vector3 position = background.transform.position; position.z = 10; background.transform.position = position;
                 Instantiate(Loading);
                 Application.LoadLevel("scene" + num + "g");
             }
@@ -137,24 +132,24 @@ public class allLevelsButtons: MonoBehaviour {
     /// </summary>
     public void  totallySaved () {
       
-        int attempts = 0;
-        int TotallySaved = 0;
+        int value = 0;
+        int total = 0;
 
         for(int i=1;i<=21;i++)
         {		
             if(PlayerPrefs.GetString("lvl"+i+"Status") == "bronze")
-                attempts = 5;
+                value = 5;
             else if(PlayerPrefs.GetString("lvl"+i+"Status") == "silver")
-                attempts = 8;
+                value = 8;
             else if(PlayerPrefs.GetString("lvl"+i+"Status") == "gold")
-                attempts = 10;
+                value = 10;
 
-            TotallySaved += attempts;
+            total += value;
             // Reset for each level so a level with no medal doesn't reuse the previous level's
             // points.
-            attempts = 0;
+            value = 0;
         }
       
-        PlayerPrefs.SetInt("TotallySaved",TotallySaved);
+        PlayerPrefs.SetInt("TotallySaved",total);
     }
 }

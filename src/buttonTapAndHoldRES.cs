@@ -7,16 +7,14 @@ public class buttonTapAndHoldRES: MonoBehaviour {
         if(Screen.width < 640)
         {
             //height
-            int tmpVal = 102;
-            Rect _tmpVar = this.guiTexture.pixelInset;
-            _tmpVar.height = tmpVal;
-            this.guiTexture.pixelInset = _tmpVar;
+            Rect pixelInset = this.guiTexture.pixelInset;
+            pixelInset.height = 102;
+            this.guiTexture.pixelInset = pixelInset;
             
             //width
-            tmpVal = 102;
-            _tmpVar = this.guiTexture.pixelInset;
-            _tmpVar.width = tmpVal;
-            this.guiTexture.pixelInset = _tmpVar;
+            pixelInset = this.guiTexture.pixelInset;
+            pixelInset.width = 102;
+            this.guiTexture.pixelInset = pixelInset;
         }
     }
 

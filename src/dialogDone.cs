@@ -7,23 +7,19 @@ using System.Collections;
 public class dialogDone: MonoBehaviour {
 
     public void  Start () {
-        float FadeOut = 0;
-        Color color = this.guiTexture.color; color.a = FadeOut; this.guiTexture.color = color;
+        Color color = this.guiTexture.color; color.a = 0; this.guiTexture.color = color;
 
         SendMessage("hide");
     }
 
     public IEnumerator  fadeOut () {
-        float AlphaFadeValue = 0.6f;
-
-        Color color = this.guiTexture.color; color.a = AlphaFadeValue; this.guiTexture.color = color;
+        Color color = this.guiTexture.color; color.a = 0.6f; this.guiTexture.color = color;
 
         while(this.guiTexture.color.a > 0)
         {
             // At 0.008 per frame the fade from 0.6 takes about 75 frames. Alpha may end slightly
             // below zero.
-            float tmpVal = this.guiTexture.color.a - 0.008f;
-            Color _tmpVar = this.guiTexture.color; _tmpVar.a = tmpVal; this.guiTexture.color = _tmpVar;
+            color = this.guiTexture.color; color.a = this.guiTexture.color.a - 0.008f; this.guiTexture.color = color;
             yield return null;
         }
 

@@ -8,28 +8,24 @@ public class finishRes: MonoBehaviour {
         if(Screen.width < 640)
         {
             //width
-            float tmpVal = this.guiTexture.pixelInset.width * 0.66f;
-            Rect _tmpVar = this.guiTexture.pixelInset;
-            _tmpVar.width = tmpVal;
-            this.guiTexture.pixelInset = _tmpVar;
+            Rect pixelInset = this.guiTexture.pixelInset;
+            pixelInset.width = this.guiTexture.pixelInset.width * 0.66f;
+            this.guiTexture.pixelInset = pixelInset;
             
             //height
-            tmpVal = this.guiTexture.pixelInset.height * 0.66f;
-            _tmpVar = this.guiTexture.pixelInset;
-            _tmpVar.height = tmpVal;
-            this.guiTexture.pixelInset = _tmpVar;
+            pixelInset = this.guiTexture.pixelInset;
+            pixelInset.height = this.guiTexture.pixelInset.height * 0.66f;
+            this.guiTexture.pixelInset = pixelInset;
             
             //x
-            tmpVal = this.guiTexture.pixelInset.x * 0.66f;
-            _tmpVar = this.guiTexture.pixelInset;
-            _tmpVar.x = tmpVal;
-            this.guiTexture.pixelInset = _tmpVar;
+            pixelInset = this.guiTexture.pixelInset;
+            pixelInset.x = this.guiTexture.pixelInset.x * 0.66f;
+            this.guiTexture.pixelInset = pixelInset;
                     
             //y
-            tmpVal = this.guiTexture.pixelInset.y * 0.66f;
-            _tmpVar = this.guiTexture.pixelInset;
-            _tmpVar.y = tmpVal;
-            this.guiTexture.pixelInset = _tmpVar;
+            pixelInset = this.guiTexture.pixelInset;
+            pixelInset.y = this.guiTexture.pixelInset.y * 0.66f;
+            this.guiTexture.pixelInset = pixelInset;
         }
     }
 

@@ -8,8 +8,7 @@ public class finishWhite: MonoBehaviour {
     /// during the tutorial.
     /// </summary>
     public void  Start () {
-        float FadeIn = 0;
-        Color color = this.guiTexture.color; color.a = FadeIn; this.guiTexture.color = color;
+        Color color = this.guiTexture.color; color.a = 0; this.guiTexture.color = color;
     }
 
     public IEnumerator  fadeIn () {
@@ -17,8 +16,7 @@ public class finishWhite: MonoBehaviour {
         while(this.guiTexture.color.a < 1)
         {
             // About 250 frames to reach full white before "FINISH" loads.
-            float tmpVal = this.guiTexture.color.a + 0.004f;
-            Color _tmpVar = this.guiTexture.color; _tmpVar.a = tmpVal; this.guiTexture.color = _tmpVar;
+            Color color = this.guiTexture.color; color.a = this.guiTexture.color.a + 0.004f; this.guiTexture.color = color;
             yield return null;
         }
         Application.LoadLevel("FINISH");
@@ -29,14 +27,12 @@ public class finishWhite: MonoBehaviour {
         // Goes up to white at 0.01 per frame, then back down to clear, about 100 frames each way.
         while(this.guiTexture.color.a < 1)
         {
-            float tmpVal = this.guiTexture.color.a + 0.01f;
-            Color _tmpVar = this.guiTexture.color; _tmpVar.a = tmpVal; this.guiTexture.color = _tmpVar;
+            Color color = this.guiTexture.color; color.a = this.guiTexture.color.a + 0.01f; this.guiTexture.color = color;
             yield return null;
         }
         while(this.guiTexture.color.a > 0)
         {
-            float tmpVal = this.guiTexture.color.a - 0.01f;
-            Color _tmpVar = this.guiTexture.color; _tmpVar.a = tmpVal; this.guiTexture.color = _tmpVar;
+            Color color = this.guiTexture.color; color.a = this.guiTexture.color.a - 0.01f; this.guiTexture.color = color;
             yield return null;
         }
     }
@@ -45,8 +41,7 @@ public class finishWhite: MonoBehaviour {
 
         while(this.guiTexture.color.a > 0)
         {
-            float tmpVal = this.guiTexture.color.a - 0.008f;
-            Color _tmpVar = this.guiTexture.color; _tmpVar.a = tmpVal; this.guiTexture.color = _tmpVar;
+            Color color = this.guiTexture.color; color.a = this.guiTexture.color.a - 0.008f; this.guiTexture.color = color;
             yield return null;
         }
     }

@@ -13,8 +13,7 @@ public class finishWhiteMovie: MonoBehaviour {
 
         while(this.guiTexture.color.a > 0)
         {
-            float tmpVal = this.guiTexture.color.a - 0.004f;
-            Color _tmpVar = this.guiTexture.color; _tmpVar.a = tmpVal; this.guiTexture.color = _tmpVar;
+            Color color = this.guiTexture.color; color.a = this.guiTexture.color.a - 0.004f; this.guiTexture.color = color;
             yield return null;
         }
 

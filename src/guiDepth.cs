@@ -13,7 +13,6 @@ public class guiDepth: MonoBehaviour {
     /// The z position sets draw order among GUI textures; higher values draw on top.
     /// </summary>
     public void  Start () {
-        int tmpVal = layerDepth;
-        Vector3 _tmpVar = transform.position; _tmpVar.z = tmpVal; transform.position = _tmpVar;
+        Vector3 position = transform.position; position.z = layerDepth; transform.position = position;
     }
 }

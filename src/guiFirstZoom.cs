@@ -86,13 +86,11 @@ public class guiFirstZoom: MonoBehaviour {
     }
 
     public void  hide () {
-        int tmpVal = -5;
-        Vector3 _tmpVar = this.transform.position; _tmpVar.x = tmpVal; this.transform.position = _tmpVar;
+        Vector3 position = this.transform.position; position.x = -5; this.transform.position = position;
       
     }
 
     public void  show () {
-        float tmpVal = 0.5f;
-        Vector3 _tmpVar = this.transform.position; _tmpVar.x = tmpVal; this.transform.position = _tmpVar;
+        Vector3 position = this.transform.position; position.x = 0.5f; this.transform.position = position;
     }
 }

@@ -60,13 +60,11 @@ public class guiForMouseDisable: MonoBehaviour {
     public void  hide () {
     
         // Hide moves y to -5 and show brings it back to 0.5.
-        int tmpVal = -5;
-        Vector3 _tmpVar = this.transform.position; _tmpVar.y = tmpVal; this.transform.position = _tmpVar;
+        Vector3 position = this.transform.position; position.y = -5; this.transform.position = position;
       
     }
 
     public void  show () {
-        float tmpVal = 0.5f;
-        Vector3 _tmpVar = this.transform.position; _tmpVar.y = tmpVal; this.transform.position = _tmpVar;
+        Vector3 position = this.transform.position; position.y = 0.5f; this.transform.position = position;
     }
 }

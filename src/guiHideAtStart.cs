@@ -17,12 +17,10 @@ public class guiHideAtStart: MonoBehaviour {
     }
 
     public void  hide () {
-        int tmpVal = -30;
-        Vector3 _tmpVar = transform.position; _tmpVar.y = tmpVal; transform.position = _tmpVar;
+        Vector3 position = transform.position; position.y = -30; transform.position = position;
     }
 
     public void  show () {
-        float tmpVal = posY;
-        Vector3 _tmpVar = transform.position; _tmpVar.y = tmpVal; transform.position = _tmpVar;
+        Vector3 position = transform.position; position.y = posY; transform.position = position;
     }
 }

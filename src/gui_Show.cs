@@ -28,14 +28,12 @@ public class gui_Show : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void show()
 	{
-		float x = showX;
-		UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
-		position.x = x;
-		((UnityEngine.Component)this).transform.position = position;
-		float y = showY;
-		UnityEngine.Vector3 shownPosition = ((UnityEngine.Component)this).transform.position;
-		shownPosition.y = y;
-		((UnityEngine.Component)this).transform.position = shownPosition;
+		UnityEngine.Vector3 position = transform.position;
+		position.x = showX;
+		transform.position = position;
+		position = transform.position;
+		position.y = showY;
+		transform.position = position;
 	}
 
 	/// <summary>
@@ -43,10 +41,9 @@ public class gui_Show : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void hide()
 	{
-		int hiddenY = -5;
-		UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
-		position.y = hiddenY;
-		((UnityEngine.Component)this).transform.position = position;
+		UnityEngine.Vector3 position = transform.position;
+		position.y = -5;
+		transform.position = position;
 	}
 
 	public virtual void Main()

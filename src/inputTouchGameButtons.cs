@@ -61,10 +61,9 @@ public class inputTouchGameButtons : MonoBehaviour {
      	// The restart button's x is always set to 0.65 at start, whatever it was in the scene.
      	if (this.gameObject.name == "button_Restart")
 		{
-			float x = 0.65f;
-			Vector3 groo = this.gameObject.transform.position;
-			groo.x = x;
-			this.gameObject.transform.position = groo;
+			Vector3 position = this.gameObject.transform.position;
+			position.x = 0.65f;
+			this.gameObject.transform.position = position;
 		}
        	if (this.gameObject.name == "button_Sound(Clone)")
 		{
@@ -196,14 +195,11 @@ public class inputTouchGameButtons : MonoBehaviour {
 			//CLICK COMMAND for lvlMenu button.
 			else if (this.gameObject.name == "button_ExitAllLevels")
 			{
-						GUITexture spawnedLoading = null;
-				
-						spawnedLoading = (GUITexture)Instantiate(GUIBG);
+						GUITexture spawnedLoading = (GUITexture)Instantiate(GUIBG);
 						// Puts the spawned background at z = 10 so it draws in front of lower-z
 						// GUI textures while the menu scene loads.
-						int zSpawnedLoading = 10;
 						Vector3 spawnedPosition = spawnedLoading.transform.position;
-						spawnedPosition.z = zSpawnedLoading;
+						spawnedPosition.z = 10;
 						spawnedLoading.transform.position = spawnedPosition;
 						
 						Instantiate(Loading);

@@ -44,47 +44,39 @@ public class inputTouchSpeedSlow : MonoBehaviour
 			
 			if ( gameObject.name == "GUI_buttonSlow(Clone)" )
 			{
-				int a = 12;
-				Rect a1 = guiTexture.pixelInset;
-				a1.x = a;
-				guiTexture.pixelInset = a1;
+				Rect pixelInset = guiTexture.pixelInset;
+				pixelInset.x = 12;
+				guiTexture.pixelInset = pixelInset;
 				
-				int b = -142;
-				Rect b1 = guiTexture.pixelInset;
-				b1.y = b;
-				guiTexture.pixelInset = b1;
+				pixelInset = guiTexture.pixelInset;
+				pixelInset.y = -142;
+				guiTexture.pixelInset = pixelInset;
 				
-				int c = 75;
-				Rect c1 = guiTexture.pixelInset;
-				c1.width = c;
-				guiTexture.pixelInset = c1;
+				pixelInset = guiTexture.pixelInset;
+				pixelInset.width = 75;
+				guiTexture.pixelInset = pixelInset;
 				
-				int d = 75;
-				Rect d1 = guiTexture.pixelInset;
-				d1.height = d;
-				guiTexture.pixelInset = d1;
+				pixelInset = guiTexture.pixelInset;
+				pixelInset.height = 75;
+				guiTexture.pixelInset = pixelInset;
 			}
 			if ( gameObject.name == "GUI_buttonSpeed(Clone)" )
 			{
-				int a = -88;
-				Rect a1 = guiTexture.pixelInset;
-				a1.x = a;
-				guiTexture.pixelInset = a1;
+				Rect pixelInset = guiTexture.pixelInset;
+				pixelInset.x = -88;
+				guiTexture.pixelInset = pixelInset;
 				
-				int b = -142;
-				Rect b1 = guiTexture.pixelInset;
-				b1.y = b;
-				guiTexture.pixelInset = b1;
+				pixelInset = guiTexture.pixelInset;
+				pixelInset.y = -142;
+				guiTexture.pixelInset = pixelInset;
 				
-				int c = 75;
-				Rect c1 = guiTexture.pixelInset;
-				c1.width = c;
-				guiTexture.pixelInset = c1;
+				pixelInset = guiTexture.pixelInset;
+				pixelInset.width = 75;
+				guiTexture.pixelInset = pixelInset;
 				
-				int d = 75;
-				Rect d1 = guiTexture.pixelInset;
-				d1.height = d;
-				guiTexture.pixelInset = d1;
+				pixelInset = guiTexture.pixelInset;
+				pixelInset.height = 75;
+				guiTexture.pixelInset = pixelInset;
 			}
 		}
 		
@@ -203,10 +195,9 @@ public class inputTouchSpeedSlow : MonoBehaviour
 								// disabled look.
 								x = 0;
 								guiTexture.texture = button_Tmax;
-								float alpha = 0.1f;
-								Color c = guiTexture.color;
-								c.a = alpha;
-								guiTexture.color = c;
+								Color color = guiTexture.color;
+								color.a = 0.1f;
+								guiTexture.color = color;
 								ball.rigidbody.AddForce(new Vector3(-power,0,0));
 								particleBallSlow.SendMessage("setEnableEmission", true);
 							}
@@ -231,10 +222,9 @@ public class inputTouchSpeedSlow : MonoBehaviour
 							{
 								x = 0;
 								guiTexture.texture = button_Tmax;
-								float alpha = 0.1f;
-								Color c = guiTexture.color;
-								c.a = alpha;
-								guiTexture.color = c;
+								Color color = guiTexture.color;
+								color.a = 0.1f;
+								guiTexture.color = color;
 								ball.rigidbody.AddForce(new Vector3(power,0,0));
 								particleBallSpeed.SendMessage("setEnableEmission", true);
 							}
@@ -294,28 +284,25 @@ public class inputTouchSpeedSlow : MonoBehaviour
 		{
 			guiTexture.texture = button_Tx1;
 			
-			float alpha = 0.5f;
-			Color c = guiTexture.color;
-			c.a = alpha;
-			guiTexture.color = c;
+			Color color = guiTexture.color;
+			color.a = 0.5f;
+			guiTexture.color = color;
 		}
 		else if ( x == 2 )
 		{
 			guiTexture.texture = button_Tx2;
 			
-			float alpha = 0.5f;
-			Color c = guiTexture.color;
-			c.a = alpha;
-			guiTexture.color = c;
+			Color color = guiTexture.color;
+			color.a = 0.5f;
+			guiTexture.color = color;
 		}
 		else if ( x == 3 )
 		{
 			guiTexture.texture = button_Tx3;
 			
-			float alpha = 0.5f;
-			Color c = guiTexture.color;
-			c.a = alpha;
-			guiTexture.color = c;
+			Color color = guiTexture.color;
+			color.a = 0.5f;
+			guiTexture.color = color;
 		}
 	} //end respawn
 	

@@ -22,10 +22,9 @@ public class inputTouchStartScreen : MonoBehaviour
 		{
 			if ( gameObject.name == "startContinue" )
 			{
-				float alpha = 0.1f;
-				Color c = guiTexture.color;
-				c.a = alpha;
-				guiTexture.color = c;
+				Color color = guiTexture.color;
+				color.a = 0.1f;
+				guiTexture.color = color;
 				
 				notPlayed = true;
 			}

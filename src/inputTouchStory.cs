@@ -24,8 +24,6 @@ public class inputTouchStory : MonoBehaviour
 	{
 		if ( Input.touchCount > 0 )
 		{
-			GUITexture guiBG = null;
-			
 			if ( Input.GetTouch(0).phase == TouchPhase.Began )
 			{
 				if ( guiTexture.HitTest(Input.GetTouch(0).position, myCamera) )
@@ -51,11 +49,11 @@ public class inputTouchStory : MonoBehaviour
 					flagWasPressed = false;
 					
 					
-					guiBG = (GUITexture)Instantiate(GUIBG);
-					Vector3 v = guiBG.transform.position;
+					GUITexture guiBG = (GUITexture)Instantiate(GUIBG);
+					Vector3 position = guiBG.transform.position;
 					// z = 10 puts the backdrop in front of other GUI textures with a lower z.
-					v.z = 10;
-					guiBG.transform.position = v;
+					position.z = 10;
+					guiBG.transform.position = position;
 					
 					Instantiate(Loading);
 					

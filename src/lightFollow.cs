@@ -24,17 +24,14 @@ public class lightFollow : MonoBehaviour
 	{
 		// Each axis is written back separately because a position's components cannot be assigned
 		// in place.
-		float temp = myTransform.position.x + myX;
-		Vector3 temp_Yanker = this.transform.position;
-		temp_Yanker.x = temp;
-		this.transform.position = temp_Yanker;
-		temp = myTransform.position.y + myY;
-		temp_Yanker = this.transform.position;
-		temp_Yanker.y = temp;
-		this.transform.position = temp_Yanker;
-		temp = myTransform.position.z + myZ;
-		temp_Yanker = this.transform.position;
-		temp_Yanker.z = temp;
-		this.transform.position = temp_Yanker;
+		Vector3 position = this.transform.position;
+		position.x = myTransform.position.x + myX;
+		this.transform.position = position;
+		position = this.transform.position;
+		position.y = myTransform.position.y + myY;
+		this.transform.position = position;
+		position = this.transform.position;
+		position.z = myTransform.position.z + myZ;
+		this.transform.position = position;
 	}
 }

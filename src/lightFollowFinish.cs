@@ -21,18 +21,15 @@ public class lightFollowFinish : MonoBehaviour
 	public virtual void Update()
 	{
 		// Follows the target with the same per-axis offset as lightFollow.
-		float temp = myTransform.position.x + myX;
-		Vector3 temp_Yanker = this.transform.position;
-		temp_Yanker.x = temp;
-		this.transform.position = temp_Yanker;
-		temp = myTransform.position.y + myY;
-		temp_Yanker = this.transform.position;
-		temp_Yanker.y = temp;
-		this.transform.position = temp_Yanker;
-		temp = myTransform.position.z + myZ;
-		temp_Yanker = this.transform.position;
-		temp_Yanker.z = temp;
-		this.transform.position = temp_Yanker;
+		Vector3 position = this.transform.position;
+		position.x = myTransform.position.x + myX;
+		this.transform.position = position;
+		position = this.transform.position;
+		position.y = myTransform.position.y + myY;
+		this.transform.position = position;
+		position = this.transform.position;
+		position.z = myTransform.position.z + myZ;
+		this.transform.position = position;
 		// Once the target drops below x 190 the light switches to emperor for good.
 		if (!(myTransform.position.x >= 190) && !changedObjOnce)
 		{

@@ -14,23 +14,15 @@ public class particlesBallSpeed : MonoBehaviour {
 	}
 
 	public virtual void Update (){
-		float tempX = ball.transform.position.x + ball.transform.localScale.x/2;
-		Vector3 objScript1795540643 = transform.position;
-		float tempObjectField1795532688;
-		Vector3 objScript1795540511;
-		float tempObjectField1795533151;
-		Vector3 objScript1795540452;
-		float tempObjectField1795533614;
-	
-		objScript1795540643.x = tempObjectField1795533614 = tempX;
-		transform.position = objScript1795540643;
-		tempObjectField1795532688 = ball.transform.position.y - ball.transform.localScale.y/4;
-		objScript1795540511 = transform.position;
-			objScript1795540511.y = tempObjectField1795533151 = tempObjectField1795532688;
-			transform.position = objScript1795540511;
-		objScript1795540452 = transform.position;
-			objScript1795540452.z = tempObjectField1795533614 = ball.transform.position.z;
-			transform.position = objScript1795540452;
+		Vector3 position = transform.position;
+		position.x = ball.transform.position.x + ball.transform.localScale.x/2;
+		transform.position = position;
+		position = transform.position;
+		position.y = ball.transform.position.y - ball.transform.localScale.y/4;
+		transform.position = position;
+		position = transform.position;
+		position.z = ball.transform.position.z;
+		transform.position = position;
 	}
 
 	public virtual void setEnableEmission ( bool yesNo  ){

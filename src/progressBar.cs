@@ -27,35 +27,23 @@ public class progressBar : MonoBehaviour {
 			curScale = transform.localScale.x;
 	
 			// Set pos
-			float posX = GameObject.Find("ballEmpt_forShadow").transform.position.x;
-			Vector3 objScript1795525550 = transform.position;
-			float tempObjectField1795519363;
-			Vector3 objScript1795525441;
-			float tempObjectField1795526566;
-		
-			objScript1795525550.x = tempObjectField1795519363 = posX;
-			transform.position = objScript1795525550;
-			tempObjectField1795526566 = GameObject.Find("ballEmpt_forShadow").transform.position.y + 1;
-			objScript1795525441 = transform.position;
-				objScript1795525441.y = tempObjectField1795526566;
-				transform.position = objScript1795525441;
+			Vector3 position = transform.position;
+			position.x = GameObject.Find("ballEmpt_forShadow").transform.position.x;
+			transform.position = position;
+			position = transform.position;
+			position.y = GameObject.Find("ballEmpt_forShadow").transform.position.y + 1;
+			transform.position = position;
 	
 		}
 	}
 
 	public virtual void flagStartScale (){
-		float tempObjectField4133492208 = 17.59798f;
-		Vector3 objScript4133500224 = transform.position;
-		float tempObjectField4133494337;
-		Vector3 objScript4133500592;
-		float tempObjectField4133495800;
-	
-		objScript4133500224.y = tempObjectField4133495800 = tempObjectField4133492208;
-		transform.position = objScript4133500224;
-		tempObjectField4133494337 = GameObject.Find("ballEmpt_forShadow").transform.position.x;
-		objScript4133500592 = transform.position;
-			objScript4133500592.x = tempObjectField4133495800 = tempObjectField4133494337;
-			transform.position = objScript4133500592;
+		Vector3 position = transform.position;
+		position.y = 17.59798f;
+		transform.position = position;
+		position = transform.position;
+		position.x = GameObject.Find("ballEmpt_forShadow").transform.position.x;
+		transform.position = position;
 	
 		// Reset so each run grows from zero width, not from where the last run stopped.
 		curScale = 0;		
@@ -63,14 +51,11 @@ public class progressBar : MonoBehaviour {
 	}
 
 	public virtual void flagStopScale (){
-		int tempObjectField4133492207 = -17;
-		Vector3 objScript4133500222 = transform.position;
-		float tempObjectField4133495798;
-	
 		// Moving to y -17 hides the bar without resetting curScale; flagStartScale resets it
 		// instead.
-		objScript4133500222.y = tempObjectField4133495798 = tempObjectField4133492207;
-		transform.position = objScript4133500222;
+		Vector3 position = transform.position;
+		position.y = -17;
+		transform.position = position;
 	
 		flagStartProgress = false;
 	}

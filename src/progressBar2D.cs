@@ -11,12 +11,9 @@ public class progressBar2D : MonoBehaviour {
 
 	public virtual void Start () {
 		// The bar rests at x -0.5 and slides toward x 0.5 while progress runs.
-		float tempObjectField2562232329 = -0.5f;
-		Vector3 objScript2562240345 = transform.position;
-		float tempObjectField2562235921;
-	
-		objScript2562240345.x = tempObjectField2562235921 = tempObjectField2562232329;
-			transform.position = objScript2562240345;
+		Vector3 position = transform.position;
+		position.x = -0.5f;
+		transform.position = position;
 	}
 
 	public virtual void Update (){
@@ -30,12 +27,9 @@ public class progressBar2D : MonoBehaviour {
 	}
 
 	public virtual void flagStopScale (){
-		float tempObjectField2188011592 = -0.5f;
-		Vector3 objScript2188046322 = transform.position;
-		float tempObjectField2188047147;
-	
-		objScript2188046322.x = tempObjectField2188047147 = tempObjectField2188011592;
-			transform.position = objScript2188046322;
+		Vector3 position = transform.position;
+		position.x = -0.5f;
+		transform.position = position;
 	
 		flagStartProgress = false;
 	}

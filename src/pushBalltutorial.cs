@@ -87,9 +87,8 @@ public class pushBalltutorial : MonoBehaviour
 			yield return null;
 			this.rigidbody.WakeUp();
 			// Only x is reset; y and z keep whatever values the roll left them with.
-			float startX = this.ballStartPosX;
 			Vector3 ballPos = this.transform.position;
-			ballPos.x = startX;
+			ballPos.x = this.ballStartPosX;
 			this.transform.position = ballPos;
 			yield return new WaitForSeconds((float)3);
 			this.fadeOut.SendMessage("hide");

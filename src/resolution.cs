@@ -67,9 +67,8 @@ public class resolution : MonoBehaviour
 			this.res = "_small";
 			if (this.LAGscreen)
 			{
-				int newY = -5;
 				Vector3 blackPos = GameObject.Find("BlackGUITexture").guiTexture.transform.position;
-				blackPos.y = newY;
+				blackPos.y = -5;
 				GameObject.Find("BlackGUITexture").guiTexture.transform.position = blackPos;
 			}
 		}

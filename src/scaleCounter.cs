@@ -28,17 +28,15 @@ public class scaleCounter : MonoBehaviour
 
 	public virtual void hide()
 	{
-		int hiddenY = -30;
 		Vector3 pos = this.transform.position;
-		pos.y = hiddenY;
+		pos.y = -30;
 		this.transform.position = pos;
 	}
 
 	public virtual void show()
 	{
-		float shownY = this.posY;
 		Vector3 pos = this.transform.position;
-		pos.y = shownY;
+		pos.y = this.posY;
 		this.transform.position = pos;
 	}
 

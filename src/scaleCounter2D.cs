@@ -26,13 +26,11 @@ public class scaleCounter2D : MonoBehaviour
 	{
 		if (this.flagStartScaleDown && !(this.curScale <= 0))
 		{
-			float newX = this.transform.position.x + this.scaleFactor;
 			Vector3 pos = this.transform.position;
-			pos.x = newX;
+			pos.x = this.transform.position.x + this.scaleFactor;
 			this.transform.position = pos;
-			float newAlpha = this.guiText.material.color.a - this.scaleFactor * 2;
 			Color color = this.guiText.material.color;
-			color.a = newAlpha;
+			color.a = this.guiText.material.color.a - this.scaleFactor * 2;
 			this.guiText.material.color = color;
 		}
 	}
@@ -70,9 +68,8 @@ public class scaleCounter2D : MonoBehaviour
 
 	public virtual void flagStopScale()
 	{
-		int hiddenY = -30;
 		Vector3 pos = this.transform.position;
-		pos.y = hiddenY;
+		pos.y = -30;
 		this.transform.position = pos;
 		this.flagStartScaleDown = false;
 	}

@@ -71,9 +71,8 @@ public class startJail : MonoBehaviour
 		// shadow starts with an alpha of 0.
 		this.i_particlesSaveUs = (GameObject)Instantiate(this.particlesSaveUs);
 		this.i_shadow = (GameObject)Instantiate(this.shadow);
-		int startAlpha = 0;
 		Color shadowColor = this.i_shadow.renderer.material.color;
-		shadowColor.a = startAlpha;
+		shadowColor.a = 0;
 		this.i_shadow.renderer.material.color = shadowColor;
 		// The two moves run one after the other. Each starts from wherever the cage is at that
 		// moment, and the cage is destroyed after the second.

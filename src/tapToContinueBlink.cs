@@ -16,18 +16,16 @@ public class tapToContinueBlink : MonoBehaviour
             // Alpha can overshoot slightly past 1 or below 0 before each loop exits.
             while (guiTexture.color.a < 1)
             {
-                float a = guiTexture.color.a + 0.05f;
-                Color g = guiTexture.color;
-                g.a = a;
-                guiTexture.color = g;
+                Color color = guiTexture.color;
+                color.a = guiTexture.color.a + 0.05f;
+                guiTexture.color = color;
                 yield return null;
             }
             while (guiTexture.color.a > 0)
             {
-                float a2 = guiTexture.color.a - 0.05f;
-                Color g2 = guiTexture.color;
-                g2.a = a2;
-                guiTexture.color = g2;
+                Color color = guiTexture.color;
+                color.a = guiTexture.color.a - 0.05f;
+                guiTexture.color = color;
                 yield return null;
             }
         }

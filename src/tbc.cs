@@ -14,10 +14,9 @@ public class tbc : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        int alpha = 0;
-        Color cf = guiTexture.color;
-        cf.a = alpha;
-        guiTexture.color = cf;
+        Color color = guiTexture.color;
+        color.a = 0;
+        guiTexture.color = color;
     }
 
     public virtual void Update()
@@ -38,10 +37,9 @@ public class tbc : MonoBehaviour
         // Steps of 0.004 per frame take about 250 frames to reach full opacity.
         while (guiTexture.color.a < 1)
         {
-            float equals = guiTexture.color.a + 0.004f;
-            Color g = guiTexture.color;
-            g.a = equals;
-            guiTexture.color = g;
+            Color color = guiTexture.color;
+            color.a = guiTexture.color.a + 0.004f;
+            guiTexture.color = color;
             yield return null;
         }
     }
