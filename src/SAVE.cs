@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class SAVE : MonoBehaviour
@@ -20,13 +19,13 @@ public class SAVE : MonoBehaviour
     public virtual void setLvlStatus(string medalArg)
     {
         int currentLvl = PlayerPrefs.GetInt("LEVEL");
-        string prevStatus = PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", currentLvl), "Status"));
+        string prevStatus = PlayerPrefs.GetString("lvl" + currentLvl + "Status");
         // Only an upgrade from bronze or silver is saved here. Equal medals and downgrades fall
         // through to the no-change branch.
         if (prevStatus == "bronze" || prevStatus == "silver")
             if (prevStatus != medalArg && medalArg != "bronze")
             {
-                PlayerPrefs.SetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", currentLvl), "Status"), medalArg);
+                PlayerPrefs.SetString("lvl" + currentLvl + "Status", medalArg);
                 if (medalArg == "silver" && prevStatus == "bronze")
                     PlayerPrefs.SetInt("POINTS", PlayerPrefs.GetInt("POINTS") + 1);
                 else if (medalArg == "gold" && prevStatus == "bronze")
@@ -40,9 +39,9 @@ public class SAVE : MonoBehaviour
             GameObject.Find("camera_Main").SendMessage("setFlagMedalHasNotChanged");
         else if (prevStatus == "available")
         {
-            PlayerPrefs.SetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", currentLvl), "Status"), medalArg);
+            PlayerPrefs.SetString("lvl" + currentLvl + "Status", medalArg);
             setPoints();
-            PlayerPrefs.SetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", currentLvl + 1), "Status"), "available");
+            PlayerPrefs.SetString("lvl" + (currentLvl + 1) + "Status", "available");
         }
     }
 
@@ -52,11 +51,11 @@ public class SAVE : MonoBehaviour
     /// </summary>
     public virtual void setPoints()
     {
-        if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "gold")
+        if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "gold")
             PlayerPrefs.SetInt("POINTS", PlayerPrefs.GetInt("POINTS") + 3);
-        if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "silver")
+        if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "silver")
             PlayerPrefs.SetInt("POINTS", PlayerPrefs.GetInt("POINTS") + 2);
-        if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "bronze")
+        if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "bronze")
             PlayerPrefs.SetInt("POINTS", PlayerPrefs.GetInt("POINTS") + 1);
     }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class guiStarsNumbers : UnityEngine.MonoBehaviour
@@ -37,23 +36,23 @@ public class guiStarsNumbers : UnityEngine.MonoBehaviour
 		countPTS();
 		if (thisIsPTS)
 		{
-			myString = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("POINTS"));
+			myString = "" + UnityEngine.PlayerPrefs.GetInt("POINTS");
 			// digitNum counts from the right: 0 is the ones digit. With POINTS 47 and digitNum 1,
 			// Substring(2 - 2, 1) gives "4", which loads texture "4p". If the number has no digit
 			// at that place, the texture stays unchanged.
 			if (myString.Length > digitNum)
 			{
-				guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(RuntimeServices.op_Addition(myString.Substring(myString.Length - (digitNum + 1), 1), "p"));
+				guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(myString.Substring(myString.Length - (digitNum + 1), 1) + "p");
 			}
 		}
 		else
 		{
 			if (thisIsAttempts)
 			{
-				myString = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("ATTEMPTS"));
+				myString = "" + UnityEngine.PlayerPrefs.GetInt("ATTEMPTS");
 				if (myString.Length > digitNum)
 				{
-					guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(RuntimeServices.op_Addition(myString.Substring(myString.Length - (digitNum + 1), 1), "p"));
+					guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(myString.Substring(myString.Length - (digitNum + 1), 1) + "p");
 				}
 			}
 			else
@@ -62,19 +61,19 @@ public class guiStarsNumbers : UnityEngine.MonoBehaviour
 				{
 					// Shows the medal of the current LEVEL as 1, 2 or 3. For any other status
 					// myString stays empty and the texture is left unchanged.
-					if (UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", UnityEngine.PlayerPrefs.GetInt("LEVEL")), "Status")) == "bronze")
+					if (UnityEngine.PlayerPrefs.GetString("lvl" + UnityEngine.PlayerPrefs.GetInt("LEVEL") + "Status") == "bronze")
 					{
 						myString = "1";
 					}
 					else
 					{
-						if (UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", UnityEngine.PlayerPrefs.GetInt("LEVEL")), "Status")) == "silver")
+						if (UnityEngine.PlayerPrefs.GetString("lvl" + UnityEngine.PlayerPrefs.GetInt("LEVEL") + "Status") == "silver")
 						{
 							myString = "2";
 						}
 						else
 						{
-							if (UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", UnityEngine.PlayerPrefs.GetInt("LEVEL")), "Status")) == "gold")
+							if (UnityEngine.PlayerPrefs.GetString("lvl" + UnityEngine.PlayerPrefs.GetInt("LEVEL") + "Status") == "gold")
 							{
 								myString = "3";
 							}
@@ -82,7 +81,7 @@ public class guiStarsNumbers : UnityEngine.MonoBehaviour
 					}
 					if (myString.Length > digitNum)
 					{
-						guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(RuntimeServices.op_Addition(myString.Substring(myString.Length - (digitNum + 1), 1), "p"));
+						guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(myString.Substring(myString.Length - (digitNum + 1), 1) + "p");
 					}
 				}
 				else
@@ -90,10 +89,10 @@ public class guiStarsNumbers : UnityEngine.MonoBehaviour
 					if (thisIsSaved)
 					{
 						totallySaved();
-						myString = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("TotallySaved"));
+						myString = "" + UnityEngine.PlayerPrefs.GetInt("TotallySaved");
 						if (myString.Length > digitNum)
 						{
-							guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(RuntimeServices.op_Addition(myString.Substring(myString.Length - (digitNum + 1), 1), "p"));
+							guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(myString.Substring(myString.Length - (digitNum + 1), 1) + "p");
 						}
 					}
 					else
@@ -103,20 +102,20 @@ public class guiStarsNumbers : UnityEngine.MonoBehaviour
 							// Recomputes TotallySaved, but this branch displays mdManager.GOLD
 							// rather than that total.
 							totallySaved();
-							myString = RuntimeServices.op_Addition(string.Empty, mdManager.GOLD);
+							myString = "" + mdManager.GOLD;
 							if (myString.Length > digitNum)
 							{
-								guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(RuntimeServices.op_Addition(myString.Substring(myString.Length - (digitNum + 1), 1), "p"));
+								guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(myString.Substring(myString.Length - (digitNum + 1), 1) + "p");
 							}
 						}
 						else
 						{
 							// The stars counter loads textures named "digits" plus the digit, such
 							// as "digits7", while the other counters use the digit plus "p".
-							myString = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("STARS"));
+							myString = "" + UnityEngine.PlayerPrefs.GetInt("STARS");
 							if (myString.Length > digitNum)
 							{
-								guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(RuntimeServices.op_Addition("digits", myString.Substring(myString.Length - (digitNum + 1), 1)));
+								guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load("digits" + myString.Substring(myString.Length - (digitNum + 1), 1));
 							}
 						}
 					}
@@ -134,28 +133,28 @@ public class guiStarsNumbers : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void reDrawPTS()
 	{
-		myString = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("POINTS"));
+		myString = "" + UnityEngine.PlayerPrefs.GetInt("POINTS");
 		if (myString.Length > digitNum)
 		{
-			guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(RuntimeServices.op_Addition(myString.Substring(myString.Length - (digitNum + 1), 1), "p"));
+			guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(myString.Substring(myString.Length - (digitNum + 1), 1) + "p");
 		}
 	}
 
 	public virtual void reDrawSTARS()
 	{
-		myString = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("STARS"));
+		myString = "" + UnityEngine.PlayerPrefs.GetInt("STARS");
 		if (myString.Length > digitNum)
 		{
-			guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(RuntimeServices.op_Addition("digits", myString.Substring(myString.Length - (digitNum + 1), 1)));
+			guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load("digits" + myString.Substring(myString.Length - (digitNum + 1), 1));
 		}
 	}
 
 	public virtual void reDrawGOLD()
 	{
-		myString = RuntimeServices.op_Addition(string.Empty, mdManager.GOLD);
+		myString = "" + mdManager.GOLD;
 		if (myString.Length > digitNum)
 		{
-			guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(RuntimeServices.op_Addition(myString.Substring(myString.Length - (digitNum + 1), 1), "p"));
+			guiTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(myString.Substring(myString.Length - (digitNum + 1), 1) + "p");
 		}
 	}
 
@@ -169,19 +168,19 @@ public class guiStarsNumbers : UnityEngine.MonoBehaviour
 		int total = 0;
 		for (int level = 1; level <= 21; level++)
 		{
-			if (UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", level), "Status")) == "bronze")
+			if (UnityEngine.PlayerPrefs.GetString("lvl" + level + "Status") == "bronze")
 			{
 				value = 5;
 			}
 			else
 			{
-				if (UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", level), "Status")) == "silver")
+				if (UnityEngine.PlayerPrefs.GetString("lvl" + level + "Status") == "silver")
 				{
 					value = 8;
 				}
 				else
 				{
-					if (UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", level), "Status")) == "gold")
+					if (UnityEngine.PlayerPrefs.GetString("lvl" + level + "Status") == "gold")
 					{
 						value = 10;
 					}
@@ -204,19 +203,19 @@ public class guiStarsNumbers : UnityEngine.MonoBehaviour
 		int total = 0;
 		for (int level = 1; level <= 21; level++)
 		{
-			if (UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", level), "Status")) == "bronze")
+			if (UnityEngine.PlayerPrefs.GetString("lvl" + level + "Status") == "bronze")
 			{
 				value = 1;
 			}
 			else
 			{
-				if (UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", level), "Status")) == "silver")
+				if (UnityEngine.PlayerPrefs.GetString("lvl" + level + "Status") == "silver")
 				{
 					value = 2;
 				}
 				else
 				{
-					if (UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", level), "Status")) == "gold")
+					if (UnityEngine.PlayerPrefs.GetString("lvl" + level + "Status") == "gold")
 					{
 						value = 3;
 					}

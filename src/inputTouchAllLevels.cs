@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class inputTouchAllLevels : UnityEngine.MonoBehaviour
@@ -35,14 +34,14 @@ public class inputTouchAllLevels : UnityEngine.MonoBehaviour
 	{
 		UnityEngine.GameObject cameraObject = UnityEngine.GameObject.Find("camera_Main");
 		myCamera = cameraObject.camera;
-		status = UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", num), "Status"));
+		status = UnityEngine.PlayerPrefs.GetString("lvl" + num + "Status");
 		// Locked levels get the number at 10% alpha and the button_TU texture. Update then ignores
 		// touches on them.
 		if (status == "unavailable")
 		{
 			UnityEngine.GUITexture numberTexture = null;
 			numberTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)butNum, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
-			numberTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(RuntimeServices.op_Addition(string.Empty, num));
+			numberTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load("" + num);
 			numberTexture.guiTexture.pixelInset = ((UnityEngine.Component)this).guiTexture.pixelInset;
 			int numberDepth = 2;
 			UnityEngine.Vector3 position = ((UnityEngine.Component)numberTexture).transform.position;
@@ -58,7 +57,7 @@ public class inputTouchAllLevels : UnityEngine.MonoBehaviour
 		{
 			UnityEngine.GUITexture numberTexture = null;
 			numberTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)butNum, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
-			numberTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load(RuntimeServices.op_Addition(string.Empty, num));
+			numberTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load("" + num);
 			int numberDepth = 2;
 			UnityEngine.Vector3 position = ((UnityEngine.Component)numberTexture).transform.position;
 			position.z = numberDepth;
@@ -146,20 +145,20 @@ public class inputTouchAllLevels : UnityEngine.MonoBehaviour
 					}
 					// Marks the level as opened, then shows the background at z 10 so it covers
 					// the grid during the load.
-					UnityEngine.PlayerPrefs.SetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", num), "FirstLoad"), 1);
+					UnityEngine.PlayerPrefs.SetInt("lvl" + num + "FirstLoad", 1);
 					background = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)GUIBG);
 					int loadingDepth = 10;
 					UnityEngine.Vector3 loadingPosition = ((UnityEngine.Component)background).transform.position;
 					loadingPosition.z = loadingDepth;
 					((UnityEngine.Component)background).transform.position = loadingPosition;
 					UnityEngine.Object.Instantiate((UnityEngine.Object)Loading);
-					UnityEngine.Application.LoadLevel(RuntimeServices.op_Addition(RuntimeServices.op_Addition("scene", num), "g"));
+					UnityEngine.Application.LoadLevel("scene" + num + "g");
 					break;
 				}
 				// Level 1 loads the tutorial scene and shows no Loading overlay.
 				if (num == 1)
 				{
-					UnityEngine.PlayerPrefs.SetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", num), "FirstLoad"), 1);
+					UnityEngine.PlayerPrefs.SetInt("lvl" + num + "FirstLoad", 1);
 					background = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)GUIBG);
 					int tutorialDepth = 10;
 					UnityEngine.Vector3 tutorialPosition = ((UnityEngine.Component)background).transform.position;
@@ -169,14 +168,14 @@ public class inputTouchAllLevels : UnityEngine.MonoBehaviour
 					break;
 				}
 				// Other levels load the scene named "scene" + num + "g", for example scene5g.
-				UnityEngine.PlayerPrefs.SetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", num), "FirstLoad"), 1);
+				UnityEngine.PlayerPrefs.SetInt("lvl" + num + "FirstLoad", 1);
 				background = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)GUIBG);
 				int levelDepth = 10;
 				UnityEngine.Vector3 levelPosition = ((UnityEngine.Component)background).transform.position;
 				levelPosition.z = levelDepth;
 				((UnityEngine.Component)background).transform.position = levelPosition;
 				UnityEngine.Object.Instantiate((UnityEngine.Object)Loading);
-				UnityEngine.Application.LoadLevel(RuntimeServices.op_Addition(RuntimeServices.op_Addition("scene", num), "g"));
+				UnityEngine.Application.LoadLevel("scene" + num + "g");
 				break;
 			}
 			// A cancelled touch resets the button wherever the finger is.
@@ -200,19 +199,19 @@ public class inputTouchAllLevels : UnityEngine.MonoBehaviour
 		int total = 0;
 		for (int level = 1; level <= 21; level++)
 		{
-			if (UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", level), "Status")) == "bronze")
+			if (UnityEngine.PlayerPrefs.GetString("lvl" + level + "Status") == "bronze")
 			{
 				value = 5;
 			}
 			else
 			{
-				if (UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", level), "Status")) == "silver")
+				if (UnityEngine.PlayerPrefs.GetString("lvl" + level + "Status") == "silver")
 				{
 					value = 8;
 				}
 				else
 				{
-					if (UnityEngine.PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", level), "Status")) == "gold")
+					if (UnityEngine.PlayerPrefs.GetString("lvl" + level + "Status") == "gold")
 					{
 						value = 10;
 					}

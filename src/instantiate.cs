@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 using UnityEngine;
 
@@ -35,26 +34,26 @@ public class instantiate : MonoBehaviour
 			initAttempts = 20;
 		// Count this run as an attempt before rating, so the first play of a level already costs
 		// one star.
-		PlayerPrefs.SetInt(RuntimeServices.op_Addition("attempts", PlayerPrefs.GetInt("LEVEL")), PlayerPrefs.GetInt(RuntimeServices.op_Addition("attempts", PlayerPrefs.GetInt("LEVEL"))) + 1);
+		PlayerPrefs.SetInt("attempts" + PlayerPrefs.GetInt("LEVEL"), PlayerPrefs.GetInt("attempts" + PlayerPrefs.GetInt("LEVEL")) + 1);
 		// Start from a budget set by the level's medal; an unrecognised status leaves STARS at its
 		// previous stored value.
-		if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "available")
+		if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "available")
 			PlayerPrefs.SetInt("STARS", initAttempts + 1);
-		else if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "bronze")
+		else if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "bronze")
 			PlayerPrefs.SetInt("STARS", 6);
-		else if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "silver")
+		else if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "silver")
 			PlayerPrefs.SetInt("STARS", 3);
-		else if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "gold")
+		else if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "gold")
 			PlayerPrefs.SetInt("STARS", 100);
 		// Worked number: an available level with 8 attempts allowed and 3 attempts so far gives 9
 		// - 3 = 6 stars.
-		PlayerPrefs.SetInt("STARS", PlayerPrefs.GetInt("STARS") - PlayerPrefs.GetInt(RuntimeServices.op_Addition("attempts", PlayerPrefs.GetInt("LEVEL"))));
-		Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("attempts", PlayerPrefs.GetInt("LEVEL")), ": "), PlayerPrefs.GetInt(RuntimeServices.op_Addition("attempts", PlayerPrefs.GetInt("LEVEL")))), "  STARS: "), PlayerPrefs.GetInt("STARS")));
+		PlayerPrefs.SetInt("STARS", PlayerPrefs.GetInt("STARS") - PlayerPrefs.GetInt("attempts" + PlayerPrefs.GetInt("LEVEL")));
+		Debug.Log("attempts" + PlayerPrefs.GetInt("LEVEL") + ": " + PlayerPrefs.GetInt("attempts" + PlayerPrefs.GetInt("LEVEL")) + "  STARS: " + PlayerPrefs.GetInt("STARS"));
 		// No stars left resets the attempt count, relocks a level and leaves the scene before any
 		// effects are spawned.
 		if (PlayerPrefs.GetInt("STARS") < 1)
 		{
-			PlayerPrefs.SetInt(RuntimeServices.op_Addition("attempts", PlayerPrefs.GetInt("LEVEL")), 0);
+			PlayerPrefs.SetInt("attempts" + PlayerPrefs.GetInt("LEVEL"), 0);
 			lockLastLevelOnInitialCheck();
 			Application.LoadLevel("0Stars");
 			yield break;
@@ -83,22 +82,22 @@ public class instantiate : MonoBehaviour
 		// Level 22 gets no medal particles.
 		if (PlayerPrefs.GetInt("LEVEL") == 22)
 			yield break;
-		if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "available")
+		if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "available")
 		{
 			i_particlesSaveUs = (ParticleSystem)Instantiate(particlesSaveUs);
 			i_particlesThankYou = (ParticleSystem)Instantiate(particlesThankYou);
 		}
-		else if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "bronze")
+		else if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "bronze")
 		{
 			i_particlesSaveUs = (ParticleSystem)Instantiate(particlesSaveUs);
 			i_particlesThankYou = (ParticleSystem)Instantiate(particlesThankYou);
 		}
-		else if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "silver")
+		else if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "silver")
 		{
 			i_particlesSaveUs = (ParticleSystem)Instantiate(particlesSaveUs);
 			i_particlesThankYou = (ParticleSystem)Instantiate(particlesThankYou);
 		}
-		else if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "gold")
+		else if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "gold")
 		{
 			// A gold start only gets the thank-you effect, so i_particlesSaveUs stays null here.
 			i_particlesThankYou = (ParticleSystem)Instantiate(particlesThankYou);
@@ -113,7 +112,7 @@ public class instantiate : MonoBehaviour
 	/// </summary>
 	public virtual void changeToThankYou()
 	{
-		if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "gold" && !levelStatusOnStartIsGold)
+		if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "gold" && !levelStatusOnStartIsGold)
 		{
 			i_particlesSaveUs.Stop();
 			i_particlesThankYou.Play();
@@ -128,7 +127,7 @@ public class instantiate : MonoBehaviour
 	{
 		int counterTest = 0;
 		for (int i = 1; i <= 21; i++)
-			if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", i), "Status")) == "unavailable" && counterTest == 0)
+			if (PlayerPrefs.GetString("lvl" + i + "Status") == "unavailable" && counterTest == 0)
 				counterTest = i - 1;
 		// If no level 1..21 is unavailable, level 21 is locked.
 		if (counterTest == 0)
@@ -136,8 +135,8 @@ public class instantiate : MonoBehaviour
 		// Level 1 is never locked; at least level 2 is chosen, leaving level 1 available.
 		if (counterTest == 1)
 			counterTest = 2;
-		Debug.Log(RuntimeServices.op_Addition("level to lock: ", counterTest));
-		PlayerPrefs.SetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", counterTest), "Status"), "unavailable");
-		PlayerPrefs.SetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", counterTest - 1), "Status"), "available");
+		Debug.Log("level to lock: " + counterTest);
+		PlayerPrefs.SetString("lvl" + counterTest + "Status", "unavailable");
+		PlayerPrefs.SetString("lvl" + (counterTest - 1) + "Status", "available");
 	}
 }

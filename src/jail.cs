@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 using UnityEngine;
 
@@ -28,22 +27,22 @@ public class jail : MonoBehaviour
 		// Material slot 2 must exist on this renderer.
 		renderer.materials[2].mainTextureOffset = new Vector2(0, -0.5f);
 		// Fewer balls stay jailed the better the medal: 10, 5, 2 or 0.
-		if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "available")
+		if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "available")
 		{
 			numOfBallsInJail = 10;
 			statusNum = 0;
 		}
-		else if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "bronze")
+		else if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "bronze")
 		{
 			numOfBallsInJail = 5;
 			statusNum = 5;
 		}
-		else if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "silver")
+		else if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "silver")
 		{
 			numOfBallsInJail = 2;
 			statusNum = 8;
 		}
-		else if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "gold")
+		else if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "gold")
 		{
 			numOfBallsInJail = 0;
 			statusNum = 10;
@@ -96,11 +95,11 @@ public class jail : MonoBehaviour
 	/// </summary>
 	public virtual void setNumOfBallsToFall()
 	{
-		if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "gold")
+		if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "gold")
 			numOfBallsToFall = 10 - statusNum;
-		else if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "silver")
+		else if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "silver")
 			numOfBallsToFall = 8 - statusNum;
-		else if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL")), "Status")) == "bronze")
+		else if (PlayerPrefs.GetString("lvl" + PlayerPrefs.GetInt("LEVEL") + "Status") == "bronze")
 			numOfBallsToFall = 5 - statusNum;
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class onClick_ButtonContinueNextLevel : MonoBehaviour
@@ -44,7 +43,7 @@ public class onClick_ButtonContinueNextLevel : MonoBehaviour
         GUITexture g = null;
         // Marks the next level's first load before leaving, e.g. LEVEL 4 writes "lvl5FirstLoad" =
         // 1.
-        PlayerPrefs.SetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", PlayerPrefs.GetInt("LEVEL") + 1), "FirstLoad"), 1);
+        PlayerPrefs.SetInt("lvl" + (PlayerPrefs.GetInt("LEVEL") + 1) + "FirstLoad", 1);
         g = (GUITexture)UnityEngine.Object.Instantiate(GUIBG);
         // Pushes the background copy to z 10 so it layers relative to the Loading texture shown
         // during the scene load.
@@ -63,7 +62,7 @@ public class onClick_ButtonContinueNextLevel : MonoBehaviour
             Application.LoadLevel("allLevels");
         }
         else
-            Application.LoadLevel(RuntimeServices.op_Addition(RuntimeServices.op_Addition("scene", PlayerPrefs.GetInt("LEVEL") + 1), "g"));
+            Application.LoadLevel("scene" + (PlayerPrefs.GetInt("LEVEL") + 1) + "g");
     }
 
     public virtual void totallySaved()
@@ -74,11 +73,11 @@ public class onClick_ButtonContinueNextLevel : MonoBehaviour
         int total = 0;
         for (int i = 1; i <= 21; i++)
         {
-            if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", i), "Status")) == "bronze")
+            if (PlayerPrefs.GetString("lvl" + i + "Status") == "bronze")
                 added = 5;
-            else if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", i), "Status")) == "silver")
+            else if (PlayerPrefs.GetString("lvl" + i + "Status") == "silver")
                 added = 8;
-            else if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("lvl", i), "Status")) == "gold")
+            else if (PlayerPrefs.GetString("lvl" + i + "Status") == "gold")
                 added = 10;
             total += added;
             // Reset each pass so a level with no medal adds 0 rather than the previous level's

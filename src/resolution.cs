@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using Object=UnityEngine.Object;
 
@@ -74,7 +73,7 @@ public class resolution : MonoBehaviour
 		}
 		else if (this.LAGscreen)
 		{
-			Application.LoadLevel(RuntimeServices.op_Addition("START", this.res));
+			Application.LoadLevel("START" + this.res);
 			yield break;
 		}
 		if ((bool)GameObject.Find("mdManager"))
@@ -85,37 +84,37 @@ public class resolution : MonoBehaviour
 			// follows the ad is loaded instead.
 			if (this.ADscreen && mdManager.BOUGHT == "bought1OO")
 			{
-				Application.LoadLevel(RuntimeServices.op_Addition("UPGRADES_InLevel", this.res));
+				Application.LoadLevel("UPGRADES_InLevel" + this.res);
 				yield break;
 			}
 			if (this.ADExitscreen && mdManager.BOUGHT == "bought1OO")
 			{
-				Application.LoadLevel(RuntimeServices.op_Addition("allLevels", this.res));
+				Application.LoadLevel("allLevels" + this.res);
 				yield break;
 			}
 		}
 		// The first true flag wins, so when several are set the order of this chain decides which
 		// scene is loaded. Scene names are the base name plus "_large" or "_small".
 		if (this.loadUPGRADE)
-			Application.LoadLevel(RuntimeServices.op_Addition("UPGRADES", this.res));
+			Application.LoadLevel("UPGRADES" + this.res);
 		else if (this.loadUPGRADEinLevel)
-			Application.LoadLevel(RuntimeServices.op_Addition("UPGRADES_InLevel", this.res));
+			Application.LoadLevel("UPGRADES_InLevel" + this.res);
 		else if (this.loadBUY)
-			Application.LoadLevel(RuntimeServices.op_Addition("BUY", this.res));
+			Application.LoadLevel("BUY" + this.res);
 		else if (this.loadSTART)
-			Application.LoadLevel(RuntimeServices.op_Addition("START", this.res));
+			Application.LoadLevel("START" + this.res);
 		else if (this.loadAllLevels)
-			Application.LoadLevel(RuntimeServices.op_Addition("allLevels", this.res));
+			Application.LoadLevel("allLevels" + this.res);
 		else if (this.dialogPrincess)
-			Application.LoadLevel(RuntimeServices.op_Addition("dialog22Lvl", this.res));
+			Application.LoadLevel("dialog22Lvl" + this.res);
 		else if (this.dialogNewGame)
-			Application.LoadLevel(RuntimeServices.op_Addition("dialogNewGame", this.res));
+			Application.LoadLevel("dialogNewGame" + this.res);
 		else if (this.dialog0Stars)
-			Application.LoadLevel(RuntimeServices.op_Addition("0Stars", this.res));
+			Application.LoadLevel("0Stars" + this.res);
 		else if (this.ADscreen)
-			Application.LoadLevel(RuntimeServices.op_Addition("ad", this.res));
+			Application.LoadLevel("ad" + this.res);
 		else if (this.ADExitscreen)
-			Application.LoadLevel(RuntimeServices.op_Addition("ad_Exit", this.res));
+			Application.LoadLevel("ad_Exit" + this.res);
 	}
 
 	public virtual void Update()

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using Object=UnityEngine.Object;
 
@@ -67,10 +66,10 @@ public class sceneLevels : MonoBehaviour
 			if (PlayerPrefs.GetInt("STARS") < 1)
 				Application.LoadLevel("0Stars");
 			else
-				Application.LoadLevel(RuntimeServices.op_Addition(RuntimeServices.op_Addition("scene", (object)PlayerPrefs.GetInt("LEVEL")), "g"));
+				Application.LoadLevel("scene" + PlayerPrefs.GetInt("LEVEL") + "g");
 		}
 		else if (this.thisIsContinueButton)
-			Application.LoadLevel(RuntimeServices.op_Addition(RuntimeServices.op_Addition("scene", (object)(PlayerPrefs.GetInt("LEVEL") + 1)), "g"));
+			Application.LoadLevel("scene" + (PlayerPrefs.GetInt("LEVEL") + 1) + "g");
 		else if (this.thisIsExitButton)
 			Application.LoadLevel("allLevels");
 		else if (this.thisIsExitFromAllLevelsButton)
@@ -85,7 +84,7 @@ public class sceneLevels : MonoBehaviour
 		if (PlayerPrefs.GetInt("STARS") < 1)
 			Application.LoadLevel("0Stars");
 		else
-			Application.LoadLevel(RuntimeServices.op_Addition(RuntimeServices.op_Addition("scene", (object)PlayerPrefs.GetInt("LEVEL")), "g"));
+			Application.LoadLevel("scene" + PlayerPrefs.GetInt("LEVEL") + "g");
 	}
 
 	public virtual void setCanRestartClickingR()
