@@ -5,9 +5,9 @@ using UnityEngine;
 [Serializable]
 public class BallRestart : MonoBehaviour
 {
-    private float startX = (float)25.82071;
+    private float startX = 25.82071f;
 
-    private float startY = (float)6;
+    private float startY = 6;
 
     private float startZ = 0.028862f;
 
@@ -25,15 +25,15 @@ public class BallRestart : MonoBehaviour
     /// </summary>
     public virtual IEnumerator respawn()
     {
-        rigidbody.velocity = new Vector3((float)0, (float)0, (float)0);
-        rigidbody.angularVelocity = new Vector3((float)0, (float)0, (float)0);
+        rigidbody.velocity = new Vector3(0, 0, 0);
+        rigidbody.angularVelocity = new Vector3(0, 0, 0);
         rigidbody.Sleep();
         yield return null;
         rigidbody.WakeUp();
         transform.position = new Vector3(startX, startY, startZ);
         SendMessage("change_FlagChangeTargetOnce_OnRespawn");
         // The extra reset is only sent when an object named "finishWhite" exists.
-        if ((UnityEngine.Object)GameObject.Find("finishWhite"))
+        if (GameObject.Find("finishWhite"))
             SendMessage("respawnStartXFinishX");
     }
     public virtual void Main()

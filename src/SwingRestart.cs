@@ -24,8 +24,8 @@ public class SwingRestart : MonoBehaviour
     /// </summary>
     public virtual IEnumerator respawn()
     {
-        rigidbody.velocity = new Vector3((float)0, (float)0, (float)0);
-        rigidbody.angularVelocity = new Vector3((float)0, (float)0, (float)0);
+        rigidbody.velocity = new Vector3(0, 0, 0);
+        rigidbody.angularVelocity = new Vector3(0, 0, 0);
         rigidbody.Sleep();
         yield return null;
         rigidbody.WakeUp();

@@ -33,7 +33,7 @@ public class gui_ShowTapAndHold : UnityEngine.MonoBehaviour
 	{
 		if (ball.transform.position.x > 43 && !flagHiddenOnce)
 		{
-			((UnityEngine.Component)this).SendMessage("hide");
+			SendMessage("hide");
 			flagHiddenOnce = true;
 			flagShownOnce = false;
 		}
@@ -41,7 +41,7 @@ public class gui_ShowTapAndHold : UnityEngine.MonoBehaviour
 		{
 			if (flagStart && !flagShownOnce && ball.transform.position.x < 43)
 			{
-				((UnityEngine.Component)this).SendMessage("show");
+				SendMessage("show");
 				flagHiddenOnce = false;
 				flagShownOnce = true;
 			}
@@ -50,28 +50,28 @@ public class gui_ShowTapAndHold : UnityEngine.MonoBehaviour
 		// read. flagWasPressed is set here but never read in this class.
 		while (UnityEngine.Input.touchCount > 0)
 		{
-			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Began && ((UnityEngine.GUIElement)guiTexture).HitTest(UnityEngine.Input.GetTouch(0).position, myCamera))
+			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Began && guiTexture.HitTest(UnityEngine.Input.GetTouch(0).position, myCamera))
 			{
 				flagWasPressed = true;
-				guiTexture.texture = (UnityEngine.Texture)buttonTexturePressed;
+				guiTexture.texture = buttonTexturePressed;
 				break;
 			}
-			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Moved && !((UnityEngine.GUIElement)guiTexture).HitTest(UnityEngine.Input.GetTouch(0).position, myCamera))
+			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Moved && !guiTexture.HitTest(UnityEngine.Input.GetTouch(0).position, myCamera))
 			{
 				flagWasPressed = false;
-				guiTexture.texture = (UnityEngine.Texture)buttonTexture;
+				guiTexture.texture = buttonTexture;
 				break;
 			}
-			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)guiTexture).HitTest(UnityEngine.Input.GetTouch(0).position, myCamera))
+			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Ended && guiTexture.HitTest(UnityEngine.Input.GetTouch(0).position, myCamera))
 			{
 				flagWasPressed = false;
-				guiTexture.texture = (UnityEngine.Texture)buttonTexture;
+				guiTexture.texture = buttonTexture;
 				break;
 			}
-			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Canceled && ((UnityEngine.GUIElement)guiTexture).HitTest(UnityEngine.Input.GetTouch(0).position, myCamera))
+			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Canceled && guiTexture.HitTest(UnityEngine.Input.GetTouch(0).position, myCamera))
 			{
 				flagWasPressed = false;
-				guiTexture.texture = (UnityEngine.Texture)buttonTexture;
+				guiTexture.texture = buttonTexture;
 				break;
 			}
 			break;

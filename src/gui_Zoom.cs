@@ -36,13 +36,13 @@ public class gui_Zoom : UnityEngine.MonoBehaviour
 		{
 			UnityEngine.GameObject.Find("camera_Main").SendMessage("zoom", 1);
 			zoomOut = false;
-			guiTexture.texture = (UnityEngine.Texture)butTexZIHover;
+			guiTexture.texture = butTexZIHover;
 		}
 		else
 		{
 			UnityEngine.GameObject.Find("camera_Main").SendMessage("zoom", -1);
 			zoomOut = true;
-			guiTexture.texture = (UnityEngine.Texture)butTexZOHover;
+			guiTexture.texture = butTexZOHover;
 		}
 	}
 
@@ -50,11 +50,11 @@ public class gui_Zoom : UnityEngine.MonoBehaviour
 	{
 		if (zoomOut)
 		{
-			guiTexture.texture = (UnityEngine.Texture)butTexZOHover;
+			guiTexture.texture = butTexZOHover;
 		}
 		else
 		{
-			guiTexture.texture = (UnityEngine.Texture)butTexZIHover;
+			guiTexture.texture = butTexZIHover;
 		}
 	}
 
@@ -62,11 +62,11 @@ public class gui_Zoom : UnityEngine.MonoBehaviour
 	{
 		if (zoomOut)
 		{
-			guiTexture.texture = (UnityEngine.Texture)butTexZO;
+			guiTexture.texture = butTexZO;
 		}
 		else
 		{
-			guiTexture.texture = (UnityEngine.Texture)butTexZI;
+			guiTexture.texture = butTexZI;
 		}
 	}
 
@@ -79,12 +79,12 @@ public class gui_Zoom : UnityEngine.MonoBehaviour
 		if (yesNo)
 		{
 			zoomOut = true;
-			guiTexture.texture = (UnityEngine.Texture)butTexZO;
+			guiTexture.texture = butTexZO;
 		}
 		else
 		{
 			zoomOut = false;
-			guiTexture.texture = (UnityEngine.Texture)butTexZI;
+			guiTexture.texture = butTexZI;
 		}
 	}
 

@@ -39,31 +39,26 @@ public class inputTouchAllLevels : UnityEngine.MonoBehaviour
 		// touches on them.
 		if (status == "unavailable")
 		{
-			UnityEngine.GUITexture numberTexture = null;
-			numberTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)butNum, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
+			UnityEngine.GUITexture numberTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate(butNum, transform.position, UnityEngine.Quaternion.identity);
 			numberTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load("" + num);
-			numberTexture.guiTexture.pixelInset = ((UnityEngine.Component)this).guiTexture.pixelInset;
-			int numberDepth = 2;
-			UnityEngine.Vector3 position = ((UnityEngine.Component)numberTexture).transform.position;
-			position.z = numberDepth;
-			((UnityEngine.Component)numberTexture).transform.position = position;
-			float alpha = 0.1f;
+			numberTexture.guiTexture.pixelInset = guiTexture.pixelInset;
+			UnityEngine.Vector3 position = numberTexture.transform.position;
+			position.z = 2;
+			numberTexture.transform.position = position;
 			UnityEngine.Color color = numberTexture.color;
-			color.a = alpha;
+			color.a = 0.1f;
 			numberTexture.color = color;
-			guiTexture.texture = (UnityEngine.Texture)button_TU;
+			guiTexture.texture = button_TU;
 		}
 		else
 		{
-			UnityEngine.GUITexture numberTexture = null;
-			numberTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)butNum, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
+			UnityEngine.GUITexture numberTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate(butNum, transform.position, UnityEngine.Quaternion.identity);
 			numberTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load("" + num);
-			int numberDepth = 2;
-			UnityEngine.Vector3 position = ((UnityEngine.Component)numberTexture).transform.position;
-			position.z = numberDepth;
-			((UnityEngine.Component)numberTexture).transform.position = position;
-			((UnityEngine.Component)numberTexture).guiTexture.pixelInset = ((UnityEngine.Component)this).guiTexture.pixelInset;
-			guiTexture.texture = (UnityEngine.Texture)button_T;
+			UnityEngine.Vector3 position = numberTexture.transform.position;
+			position.z = 2;
+			numberTexture.transform.position = position;
+			numberTexture.guiTexture.pixelInset = guiTexture.pixelInset;
+			guiTexture.texture = button_T;
 			// Level 22 never shows a medal badge.
 			if (num == 22)
 			{
@@ -71,36 +66,30 @@ public class inputTouchAllLevels : UnityEngine.MonoBehaviour
 			}
 			if (status == "gold")
 			{
-				UnityEngine.GUITexture medalTexture = null;
-				medalTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)butNum, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
+				UnityEngine.GUITexture medalTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate(butNum, transform.position, UnityEngine.Quaternion.identity);
 				medalTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load("gold");
-				int medalDepth = 2;
-				UnityEngine.Vector3 medalPosition = ((UnityEngine.Component)medalTexture).transform.position;
-				medalPosition.z = medalDepth;
-				((UnityEngine.Component)medalTexture).transform.position = medalPosition;
-				((UnityEngine.Component)medalTexture).guiTexture.pixelInset = ((UnityEngine.Component)this).guiTexture.pixelInset;
+				UnityEngine.Vector3 medalPosition = medalTexture.transform.position;
+				medalPosition.z = 2;
+				medalTexture.transform.position = medalPosition;
+				medalTexture.guiTexture.pixelInset = guiTexture.pixelInset;
 			}
 			if (status == "silver")
 			{
-				UnityEngine.GUITexture medalTexture = null;
-				medalTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)butNum, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
+				UnityEngine.GUITexture medalTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate(butNum, transform.position, UnityEngine.Quaternion.identity);
 				medalTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load("silver");
-				int medalDepth = 2;
-				UnityEngine.Vector3 medalPosition = ((UnityEngine.Component)medalTexture).transform.position;
-				medalPosition.z = medalDepth;
-				((UnityEngine.Component)medalTexture).transform.position = medalPosition;
-				((UnityEngine.Component)medalTexture).guiTexture.pixelInset = ((UnityEngine.Component)this).guiTexture.pixelInset;
+				UnityEngine.Vector3 medalPosition = medalTexture.transform.position;
+				medalPosition.z = 2;
+				medalTexture.transform.position = medalPosition;
+				medalTexture.guiTexture.pixelInset = guiTexture.pixelInset;
 			}
 			if (status == "bronze")
 			{
-				UnityEngine.GUITexture medalTexture = null;
-				medalTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)butNum, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
+				UnityEngine.GUITexture medalTexture = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate(butNum, transform.position, UnityEngine.Quaternion.identity);
 				medalTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load("bronze");
-				int medalDepth = 2;
-				UnityEngine.Vector3 medalPosition = ((UnityEngine.Component)medalTexture).transform.position;
-				medalPosition.z = medalDepth;
-				((UnityEngine.Component)medalTexture).transform.position = medalPosition;
-				((UnityEngine.Component)medalTexture).guiTexture.pixelInset = ((UnityEngine.Component)this).guiTexture.pixelInset;
+				UnityEngine.Vector3 medalPosition = medalTexture.transform.position;
+				medalPosition.z = 2;
+				medalTexture.transform.position = medalPosition;
+				medalTexture.guiTexture.pixelInset = guiTexture.pixelInset;
 			}
 		}
 	}
@@ -118,19 +107,19 @@ public class inputTouchAllLevels : UnityEngine.MonoBehaviour
 		while (UnityEngine.Input.touchCount > 0)
 		{
 			UnityEngine.GUITexture background = null;
-			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Began && ((UnityEngine.GUIElement)guiTexture).HitTest(UnityEngine.Input.GetTouch(0).position, myCamera))
+			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Began && guiTexture.HitTest(UnityEngine.Input.GetTouch(0).position, myCamera))
 			{
 				flagWasPressed = true;
-				guiTexture.texture = (UnityEngine.Texture)button_TH;
+				guiTexture.texture = button_TH;
 				break;
 			}
-			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Moved && !((UnityEngine.GUIElement)guiTexture).HitTest(UnityEngine.Input.GetTouch(0).position, myCamera))
+			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Moved && !guiTexture.HitTest(UnityEngine.Input.GetTouch(0).position, myCamera))
 			{
 				flagWasPressed = false;
-				guiTexture.texture = (UnityEngine.Texture)button_T;
+				guiTexture.texture = button_T;
 				break;
 			}
-			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)guiTexture).HitTest(UnityEngine.Input.GetTouch(0).position, myCamera) && flagWasPressed)
+			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Ended && guiTexture.HitTest(UnityEngine.Input.GetTouch(0).position, myCamera) && flagWasPressed)
 			{
 				flagWasPressed = false;
 				// Level 22 opens only when TotallySaved is 210, which means gold on all of levels
@@ -146,12 +135,11 @@ public class inputTouchAllLevels : UnityEngine.MonoBehaviour
 					// Marks the level as opened, then shows the background at z 10 so it covers
 					// the grid during the load.
 					UnityEngine.PlayerPrefs.SetInt("lvl" + num + "FirstLoad", 1);
-					background = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)GUIBG);
-					int loadingDepth = 10;
-					UnityEngine.Vector3 loadingPosition = ((UnityEngine.Component)background).transform.position;
-					loadingPosition.z = loadingDepth;
-					((UnityEngine.Component)background).transform.position = loadingPosition;
-					UnityEngine.Object.Instantiate((UnityEngine.Object)Loading);
+					background = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate(GUIBG);
+					UnityEngine.Vector3 loadingPosition = background.transform.position;
+					loadingPosition.z = 10;
+					background.transform.position = loadingPosition;
+					UnityEngine.Object.Instantiate(Loading);
 					UnityEngine.Application.LoadLevel("scene" + num + "g");
 					break;
 				}
@@ -159,22 +147,20 @@ public class inputTouchAllLevels : UnityEngine.MonoBehaviour
 				if (num == 1)
 				{
 					UnityEngine.PlayerPrefs.SetInt("lvl" + num + "FirstLoad", 1);
-					background = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)GUIBG);
-					int tutorialDepth = 10;
-					UnityEngine.Vector3 tutorialPosition = ((UnityEngine.Component)background).transform.position;
-					tutorialPosition.z = tutorialDepth;
-					((UnityEngine.Component)background).transform.position = tutorialPosition;
+					background = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate(GUIBG);
+					UnityEngine.Vector3 tutorialPosition = background.transform.position;
+					tutorialPosition.z = 10;
+					background.transform.position = tutorialPosition;
 					UnityEngine.Application.LoadLevel("tutorial");
 					break;
 				}
 				// Other levels load the scene named "scene" + num + "g", for example scene5g.
 				UnityEngine.PlayerPrefs.SetInt("lvl" + num + "FirstLoad", 1);
-				background = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate((UnityEngine.Object)GUIBG);
-				int levelDepth = 10;
-				UnityEngine.Vector3 levelPosition = ((UnityEngine.Component)background).transform.position;
-				levelPosition.z = levelDepth;
-				((UnityEngine.Component)background).transform.position = levelPosition;
-				UnityEngine.Object.Instantiate((UnityEngine.Object)Loading);
+				background = (UnityEngine.GUITexture)UnityEngine.Object.Instantiate(GUIBG);
+				UnityEngine.Vector3 levelPosition = background.transform.position;
+				levelPosition.z = 10;
+				background.transform.position = levelPosition;
+				UnityEngine.Object.Instantiate(Loading);
 				UnityEngine.Application.LoadLevel("scene" + num + "g");
 				break;
 			}
@@ -182,7 +168,7 @@ public class inputTouchAllLevels : UnityEngine.MonoBehaviour
 			if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Canceled)
 			{
 				flagWasPressed = false;
-				guiTexture.texture = (UnityEngine.Texture)button_T;
+				guiTexture.texture = button_T;
 				break;
 			}
 			break;

@@ -40,24 +40,23 @@ public class onClick_ButtonContinueNextLevel : MonoBehaviour
                 return;
             }
         }
-        GUITexture g = null;
         // Marks the next level's first load before leaving, e.g. LEVEL 4 writes "lvl5FirstLoad" =
         // 1.
         PlayerPrefs.SetInt("lvl" + (PlayerPrefs.GetInt("LEVEL") + 1) + "FirstLoad", 1);
-        g = (GUITexture)UnityEngine.Object.Instantiate(GUIBG);
+        GUITexture background = (GUITexture)UnityEngine.Object.Instantiate(GUIBG);
         // Pushes the background copy to z 10 so it layers relative to the Loading texture shown
         // during the scene load.
-        g.transform.position = new Vector3(g.transform.position.x, g.transform.position.y, (int)10);
+        background.transform.position = new Vector3(background.transform.position.x, background.transform.position.y, 10);
         UnityEngine.Object.Instantiate(Loading);
         if (thisIsAdScreenInLvl)
         {
-            if ((UnityEngine.Object)GameObject.Find("MobclixAndroidBanner"))
+            if (GameObject.Find("MobclixAndroidBanner"))
                 GameObject.Find("MobclixAndroidBanner").SendMessage("destroyBannerOnExit");
             Application.LoadLevel("UPGRADES_InLevel");
         }
         else if (thisIsAdScreenOnExit)
         {
-            if ((UnityEngine.Object)GameObject.Find("MobclixAndroidBanner"))
+            if (GameObject.Find("MobclixAndroidBanner"))
                 GameObject.Find("MobclixAndroidBanner").SendMessage("destroyBannerOnExit");
             Application.LoadLevel("allLevels");
         }

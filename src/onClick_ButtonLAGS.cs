@@ -20,12 +20,11 @@ public class onClick_ButtonLAGS : MonoBehaviour
         // overlay, and any other name quits.
         if (gameObject.name == "buttonYES")
         {
-            GUITexture g = null;
             UnityEngine.Object.Instantiate(Loading);
             UnityEngine.Object.Instantiate(LagTip);
-            g = (GUITexture)UnityEngine.Object.Instantiate(GUIBG);
+            GUITexture background = (GUITexture)UnityEngine.Object.Instantiate(GUIBG);
             // The background is placed at z 10, the same depth the other loading screens use.
-            g.transform.position = new Vector3(g.transform.position.x, g.transform.position.y, (int)10);
+            background.transform.position = new Vector3(background.transform.position.x, background.transform.position.y, 10);
             Application.LoadLevel("START");
         }
         else

@@ -23,9 +23,8 @@ public class onClick_ButtonYesNo : MonoBehaviour
         }
         else
         {
-            GUITexture g = null;
-            g = (GUITexture)UnityEngine.Object.Instantiate(GUIBG);
-            g.transform.position = new Vector3(g.transform.position.x, g.transform.position.y, (int)10);
+            GUITexture background = (GUITexture)UnityEngine.Object.Instantiate(GUIBG);
+            background.transform.position = new Vector3(background.transform.position.x, background.transform.position.y, 10);
             UnityEngine.Object.Instantiate(Loading);
             Application.LoadLevel("START");
         }

@@ -45,7 +45,7 @@ public class pushBalltutorial : MonoBehaviour
 	public virtual IEnumerator Start()
 	{
 		this.ballStartPosX = this.transform.position.x;
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		this.StartCoroutine(this.timeLine());
 	}
 
@@ -62,26 +62,26 @@ public class pushBalltutorial : MonoBehaviour
 		while (true)
 		{
 			this.StartCoroutine(this.showRestart());
-			yield return new WaitForSeconds((float)2);
+			yield return new WaitForSeconds(2);
 			this.StartCoroutine(this.showAttempts());
-			yield return new WaitForSeconds((float)2);
+			yield return new WaitForSeconds(2);
 			this.showButton();
 			this.StartCoroutine(this.showHand());
 			yield return new WaitForSeconds(0.7f);
 			// Starts 0.7 seconds after the hand begins, which is after its 0.5-second approach and
 			// 0.1-second press, so the button appears pressed as the ball starts to move.
 			this.StartCoroutine(this.moveBall());
-			yield return new WaitForSeconds((float)9);
+			yield return new WaitForSeconds(9);
 			this.tapToContinue.SendMessage("show");
-			this.guiTextureForMouseDown.SendMessage("setReactOrNot", (object)true);
-			yield return new WaitForSeconds((float)2);
+			this.guiTextureForMouseDown.SendMessage("setReactOrNot", true);
+			yield return new WaitForSeconds(2);
 			this.fadeOut.SendMessage("show");
 			this.fadeOut.SendMessage("fadeInTutorial");
-			yield return new WaitForSeconds((float)2);
+			yield return new WaitForSeconds(2);
 			// Velocity is cleared and the body put to sleep for one frame before it is moved, so
 			// the ball does not carry the old roll into the next pass.
-			this.rigidbody.velocity = new Vector3((float)0, (float)0, (float)0);
-			this.rigidbody.angularVelocity = new Vector3((float)0, (float)0, (float)0);
+			this.rigidbody.velocity = new Vector3(0, 0, 0);
+			this.rigidbody.angularVelocity = new Vector3(0, 0, 0);
 			this.rigidbody.Sleep();
 			yield return null;
 			this.rigidbody.WakeUp();
@@ -89,7 +89,7 @@ public class pushBalltutorial : MonoBehaviour
 			Vector3 ballPos = this.transform.position;
 			ballPos.x = this.ballStartPosX;
 			this.transform.position = ballPos;
-			yield return new WaitForSeconds((float)3);
+			yield return new WaitForSeconds(3);
 			this.fadeOut.SendMessage("hide");
 		}
 	}
@@ -100,9 +100,9 @@ public class pushBalltutorial : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator moveBall()
 	{
-		while ((double)this.rigidbody.velocity.x < 23)
+		while (this.rigidbody.velocity.x < 23)
 		{
-			this.rigidbody.AddForce(new Vector3(this.power, (float)0, (float)0));
+			this.rigidbody.AddForce(new Vector3(this.power, 0, 0));
 			yield return new WaitForFixedUpdate();
 		}
 	}
@@ -138,7 +138,7 @@ public class pushBalltutorial : MonoBehaviour
 		float i = 0f;
 		float rate = 2f;
 		Vector3 startPos = this.hand.transform.position;
-		Vector3 endPos = new Vector3(0.6f, 0.3f, (float)3);
+		Vector3 endPos = new Vector3(0.6f, 0.3f, 3);
 		while (i < 1.0)
 		{
 			i += Time.deltaTime * rate;
@@ -148,7 +148,7 @@ public class pushBalltutorial : MonoBehaviour
 		i = 0f;
 		rate = 10f;
 		startPos = this.hand.transform.position;
-		endPos = new Vector3(0.6f, 0.25f, (float)3);
+		endPos = new Vector3(0.6f, 0.25f, 3);
 		while (i < 1.0)
 		{
 			i += Time.deltaTime * rate;
@@ -156,11 +156,11 @@ public class pushBalltutorial : MonoBehaviour
 			yield return null;
 		}
 		this.button.guiTexture.texture = this.buttonTexturePressed;
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		i = 0f;
 		rate = 10f;
 		startPos = this.hand.transform.position;
-		endPos = new Vector3(0.6f, 0.3f, (float)3);
+		endPos = new Vector3(0.6f, 0.3f, 3);
 		while (i < 1.0)
 		{
 			i += Time.deltaTime * rate;

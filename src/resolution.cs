@@ -76,7 +76,7 @@ public class resolution : MonoBehaviour
 			Application.LoadLevel("START" + this.res);
 			yield break;
 		}
-		if ((bool)GameObject.Find("mdManager"))
+		if (GameObject.Find("mdManager"))
 		{
 			this.md = GameObject.Find("mdManager");
 			this.mdScript = (mdManager)this.md.GetComponent("mdManager");

@@ -23,7 +23,7 @@ public class tbc : MonoBehaviour
     {
         // Fires once, when ballEmperor's x drops below 200. calledFadeInOnce stops the coroutine
         // and "show" from repeating.
-        if (!(ballEmperor.transform.position.x >= (int)200))
+        if (!(ballEmperor.transform.position.x >= 200))
             if (!calledFadeInOnce)
             {
                 StartCoroutine(fadeIn());
