@@ -26,22 +26,22 @@ public class allLevelsButtons: MonoBehaviour {
         if(status == "unavailable")
         {	    
             //Number
-            GUITexture numberTexture = (GUITexture)Instantiate(butNum, transform.position, Quaternion.identity);
-            numberTexture.texture = (Texture)Resources.Load("" + num);
-            numberTexture.guiTexture.pixelInset = this.guiTexture.pixelInset;
+            GUITexture butNumTmp = (GUITexture)Instantiate(butNum, transform.position, Quaternion.identity);
+            butNumTmp.texture = (Texture)Resources.Load("" + num);
+            butNumTmp.guiTexture.pixelInset = this.guiTexture.pixelInset;
             // Overlays go to z = 2 so they draw above the button itself.
-            Vector3 position = numberTexture.transform.position; position.z = 2; numberTexture.transform.position = position;
+            Vector3 position = butNumTmp.transform.position; position.z = 2; butNumTmp.transform.position = position;
             // The number on a locked level is drawn at alpha 0.1, nearly hidden.
-            Color color = numberTexture.color; color.a = 0.1F; numberTexture.color = color;
+            Color color = butNumTmp.color; color.a = 0.1F; butNumTmp.color = color;
             this.guiTexture.texture = butUnavailable;
         }
         else
         {
             //Number
-            GUITexture numberTexture = (GUITexture)Instantiate(butNum, transform.position, Quaternion.identity);
-            numberTexture.texture = (Texture)Resources.Load("" + num);
-            Vector3 position = numberTexture.transform.position; position.z = 2; numberTexture.transform.position = position;
-            numberTexture.guiTexture.pixelInset = this.guiTexture.pixelInset;
+            GUITexture butNumTmp = (GUITexture)Instantiate(butNum, transform.position, Quaternion.identity);
+            butNumTmp.texture = (Texture)Resources.Load("" + num);
+            Vector3 position = butNumTmp.transform.position; position.z = 2; butNumTmp.transform.position = position;
+            butNumTmp.guiTexture.pixelInset = this.guiTexture.pixelInset;
             this.guiTexture.texture = butAvailable;
 
             // Level 22 never gets a medal overlay; it is the last level and only checks the gold

@@ -50,10 +50,10 @@ public class inputTouchStory : MonoBehaviour
 					
 					
 					GUITexture guiBG = (GUITexture)Instantiate(GUIBG);
-					Vector3 position = guiBG.transform.position;
+					Vector3 v = guiBG.transform.position;
 					// z = 10 puts the backdrop in front of other GUI textures with a lower z.
-					position.z = 10;
-					guiBG.transform.position = position;
+					v.z = 10;
+					guiBG.transform.position = v;
 					
 					Instantiate(Loading);
 					
