@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// On-screen slow/speed button: each tap pushes the ball along X and uses one charge; x counts
-/// charges left, 3 down to 0.
+/// On-screen slow/speed button: each tap pushes the ball along X and uses one of its charges,
+/// 3 down to 0.
 /// </summary>
 [System.Serializable]
 public class inputTouchSpeedSlow : MonoBehaviour
@@ -27,7 +27,7 @@ public class inputTouchSpeedSlow : MonoBehaviour
 	/// <summary>
 	/// Charges left on this button; 0 means spent, which dims it and ignores further taps.
 	/// </summary>
-	private int x;//1,2,3  from mdManager 
+	private int charges;//1,2,3  from mdManager 
 	
 	
 	
@@ -86,30 +86,30 @@ public class inputTouchSpeedSlow : MonoBehaviour
 		ball = GameObject.Find("ball_Main");
 		guiForMouseDown = GameObject.Find("GUI_forMouseDown");
 		
-		// The button's role comes only from its clone name; any other name leaves x at its
+		// The button's role comes only from its clone name; any other name leaves charges at its
 		// previous value.
 		if ( gameObject.name == "GUI_buttonSlow(Clone)" )
-			x = mdManager.UPGRADE_Slow;
+			charges = mdManager.UPGRADE_Slow;
 		else if ( gameObject.name == "GUI_buttonSpeed(Clone)" )
-			x = mdManager.UPGRADE_Speed;
+			charges = mdManager.UPGRADE_Speed;
 		
 		
 		
-		if ( x == 0 )
+		if ( charges == 0 )
 		{
 			if ( PlayerPrefs.GetInt("LEVEL") == 5 )
-				x = 1;
+				charges = 1;
 		}
 		// This assignment overrides the stored upgrade level and the level-5 check above, so every
 		// round starts with exactly one charge.
-		x = 1;
+		charges = 1;
 		
 		
-		if ( x == 1 )
+		if ( charges == 1 )
 			guiTexture.texture = button_Tx1;
-		else if ( x == 2 )
+		else if ( charges == 2 )
 			guiTexture.texture = button_Tx2;
-		else if ( x == 3 )
+		else if ( charges == 3 )
 			guiTexture.texture = button_Tx3;
 		
 	} //end start
@@ -128,11 +128,11 @@ public class inputTouchSpeedSlow : MonoBehaviour
 				{
 					flagWasPressed = true;
 					
-					if ( x == 1 )
+					if ( charges == 1 )
 						guiTexture.texture = button_Tx1H;
-					else if ( x == 2 )
+					else if ( charges == 2 )
 						guiTexture.texture = button_Tx2H;
-					else if ( x == 3 )
+					else if ( charges == 3 )
 						guiTexture.texture = button_Tx3H;
 					
 					// Tells the full-screen tap catcher to ignore this touch so a button press is
@@ -149,11 +149,11 @@ public class inputTouchSpeedSlow : MonoBehaviour
 				if ( !guiTexture.HitTest(Input.GetTouch(0).position, myCamera) )
 				{
 					flagWasPressed = false;
-					if ( x == 1 )
+					if ( charges == 1 )
 						guiTexture.texture = button_Tx1;
-					else if ( x == 2 )
+					else if ( charges == 2 )
 						guiTexture.texture = button_Tx2;
-					else if ( x == 3 )
+					else if ( charges == 3 )
 						guiTexture.texture = button_Tx3;
 					
 					return;
@@ -169,31 +169,31 @@ public class inputTouchSpeedSlow : MonoBehaviour
 					
 					
 					
-					if ( x != 0 )//not max level
+					if ( charges != 0 )//not max level
 					{
 						if ( gameObject.name == "GUI_buttonSlow(Clone)" )
 						{
-							if ( x == 3 )
+							if ( charges == 3 )
 							{
-								x = 2;
+								charges = 2;
 								guiTexture.texture = button_Tx2;
 								// Negative X force slows the ball; the speed button uses the same
 								// power with positive sign.
 								ball.rigidbody.AddForce(new Vector3(-power,0,0));
 								particleBallSlow.SendMessage("setEnableEmission", true);
 							}
-							else if ( x == 2 )
+							else if ( charges == 2 )
 							{
-								x = 1;
+								charges = 1;
 								guiTexture.texture = button_Tx1;
 								ball.rigidbody.AddForce(new Vector3(-power,0,0));
 								particleBallSlow.SendMessage("setEnableEmission", true);
 							}
-							else if ( x == 1 )
+							else if ( charges == 1 )
 							{
 								// Last charge: show the spent texture and fade to alpha 0.1 as a
 								// disabled look.
-								x = 0;
+								charges = 0;
 								guiTexture.texture = button_Tmax;
 								Color color = guiTexture.color;
 								color.a = 0.1f;
@@ -204,23 +204,23 @@ public class inputTouchSpeedSlow : MonoBehaviour
 						}
 						else if ( gameObject.name == "GUI_buttonSpeed(Clone)" )
 						{
-							if ( x == 3 )
+							if ( charges == 3 )
 							{
-								x = 2;
+								charges = 2;
 								guiTexture.texture = button_Tx2;
 								ball.rigidbody.AddForce(new Vector3(power,0,0));
 								particleBallSpeed.SendMessage("setEnableEmission", true);
 							}
-							else if ( x == 2 )
+							else if ( charges == 2 )
 							{
-								x = 1;
+								charges = 1;
 								guiTexture.texture = button_Tx1;
 								ball.rigidbody.AddForce(new Vector3(power,0,0));
 								particleBallSpeed.SendMessage("setEnableEmission", true);
 							}
-							else if ( x == 1 )
+							else if ( charges == 1 )
 							{
-								x = 0;
+								charges = 0;
 								guiTexture.texture = button_Tmax;
 								Color color = guiTexture.color;
 								color.a = 0.1f;
@@ -241,11 +241,11 @@ public class inputTouchSpeedSlow : MonoBehaviour
 			if ( Input.GetTouch(0).phase == TouchPhase.Canceled )
 			{
 				flagWasPressed = false;
-				if ( x == 1 )
+				if ( charges == 1 )
 					guiTexture.texture = button_Tx1;
-				else if ( x == 2 )
+				else if ( charges == 2 )
 					guiTexture.texture = button_Tx2;
-				else if ( x == 3 )
+				else if ( charges == 3 )
 					guiTexture.texture = button_Tx3;
 			}
 			
@@ -266,21 +266,21 @@ public class inputTouchSpeedSlow : MonoBehaviour
 	public virtual void respawn()
 	{
 		if ( gameObject.name == "GUI_buttonSlow(Clone)" )
-			x = mdManager.UPGRADE_Slow;
+			charges = mdManager.UPGRADE_Slow;
 		else if ( gameObject.name == "GUI_buttonSpeed(Clone)" )
-			x = mdManager.UPGRADE_Speed;
+			charges = mdManager.UPGRADE_Speed;
 		
-		if ( x == 0 )
+		if ( charges == 0 )
 		{
 			if ( PlayerPrefs.GetInt("LEVEL") == 5 )
-				x = 1;
+				charges = 1;
 		}
-		x = 1;
+		charges = 1;
 		
 		
 		
 		
-		if ( x == 1 )
+		if ( charges == 1 )
 		{
 			guiTexture.texture = button_Tx1;
 			
@@ -288,7 +288,7 @@ public class inputTouchSpeedSlow : MonoBehaviour
 			color.a = 0.5f;
 			guiTexture.color = color;
 		}
-		else if ( x == 2 )
+		else if ( charges == 2 )
 		{
 			guiTexture.texture = button_Tx2;
 			
@@ -296,7 +296,7 @@ public class inputTouchSpeedSlow : MonoBehaviour
 			color.a = 0.5f;
 			guiTexture.color = color;
 		}
-		else if ( x == 3 )
+		else if ( charges == 3 )
 		{
 			guiTexture.texture = button_Tx3;
 			

@@ -24,10 +24,10 @@ public class inputTouchUpgrades : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Here x is the purchased level, unlike the in-game buttons where it counts charges; texture
+	/// The purchased level, unlike the in-game buttons where the field counts charges; texture
 	/// Tx1 shows level 0 and Tmax level 3.
 	/// </summary>
-	private int x;//0,1,2,3(max)
+	private int upgradeLevel;//0,1,2,3(max)
 	private int gold;
 	
 	public virtual void Start()
@@ -45,24 +45,24 @@ public class inputTouchUpgrades : MonoBehaviour
 		
 		
 		
-		// The upgrade kind comes from the object name; any other name leaves x at 0.
+		// The upgrade kind comes from the object name; any other name leaves upgradeLevel at 0.
 		if ( gameObject.name == "20attempts" )
-			x = mdManager.UPGRADE_20attempts;
+			upgradeLevel = mdManager.UPGRADE_20attempts;
 		if ( gameObject.name == "speed" )
-			x = mdManager.UPGRADE_Speed;
+			upgradeLevel = mdManager.UPGRADE_Speed;
 		if ( gameObject.name == "slow" )
-			x = mdManager.UPGRADE_Slow;
+			upgradeLevel = mdManager.UPGRADE_Slow;
 		
 		
 		
 		
-		if ( x == 0 )
+		if ( upgradeLevel == 0 )
 			guiTexture.texture = button_Tx1;
-		else if ( x == 1 )
+		else if ( upgradeLevel == 1 )
 			guiTexture.texture = button_Tx2;
-		else if ( x == 2 )
+		else if ( upgradeLevel == 2 )
 			guiTexture.texture = button_Tx3;
-		else if ( x == 3 )
+		else if ( upgradeLevel == 3 )
 			guiTexture.texture = button_Tmax;
 		
 	} //end start
@@ -80,11 +80,11 @@ public class inputTouchUpgrades : MonoBehaviour
 				{
 					flagWasPressed = true;
 					
-					if ( x == 0 )
+					if ( upgradeLevel == 0 )
 						guiTexture.texture = button_Tx1H;
-					else if ( x == 1 )
+					else if ( upgradeLevel == 1 )
 						guiTexture.texture = button_Tx2H;
-					else if ( x == 2 )
+					else if ( upgradeLevel == 2 )
 						guiTexture.texture = button_Tx3H;
 					return;
 				}
@@ -96,11 +96,11 @@ public class inputTouchUpgrades : MonoBehaviour
 				{
 					flagWasPressed = false;
 					
-					if ( x == 0 )
+					if ( upgradeLevel == 0 )
 						guiTexture.texture = button_Tx1;
-					else if ( x == 1 )
+					else if ( upgradeLevel == 1 )
 						guiTexture.texture = button_Tx2;
-					else if ( x == 2 )
+					else if ( upgradeLevel == 2 )
 						guiTexture.texture = button_Tx3;
 					return;
 				}
@@ -113,19 +113,19 @@ public class inputTouchUpgrades : MonoBehaviour
 					flagWasPressed = false;
 					
 					// At level 3 a tap does nothing, and does not open the store.
-					if ( x != 3 )//not max level
+					if ( upgradeLevel != 3 )//not max level
 					{
 						// Gold is read before each tap; the price check is part of each name test,
 						// so low gold falls through to the store branch.
 						gold = mdManager.GOLD;
 						
-						// The attempts upgrade has one level at 100 gold; once bought (x = 1)
+						// The attempts upgrade has one level at 100 gold; once bought (upgradeLevel 1)
 						// later taps with 100 gold or more do nothing.
 						if ( gameObject.name == "20attempts" && gold >= 100 )
 						{
-							if ( x == 0 )
+							if ( upgradeLevel == 0 )
 							{
-								x = 1;
+								upgradeLevel = 1;
 								guiTexture.texture = button_Tx2;
 								mdManager.UPGRADE_20attempts = 1;
 								// Gold is taken from the shared static total, then the digits are
@@ -139,9 +139,9 @@ public class inputTouchUpgrades : MonoBehaviour
 						}
 						else if ( gameObject.name == "speed" && gold >= 200 )
 						{
-							if ( x == 0 )
+							if ( upgradeLevel == 0 )
 							{
-								x = 1;
+								upgradeLevel = 1;
 								guiTexture.texture = button_Tx2;
 								mdManager.UPGRADE_Speed = 1;
 								mdManager.GOLD -= 200;
@@ -149,9 +149,9 @@ public class inputTouchUpgrades : MonoBehaviour
 								dialogDone.SendMessage("show");
 								dialogDone.SendMessage("fadeOut");
 							}
-							else if ( x == 1 )
+							else if ( upgradeLevel == 1 )
 							{
-								x = 2;
+								upgradeLevel = 2;
 								guiTexture.texture = button_Tx3;
 								mdManager.UPGRADE_Speed = 2;
 								mdManager.GOLD -= 200;
@@ -159,9 +159,9 @@ public class inputTouchUpgrades : MonoBehaviour
 								dialogDone.SendMessage("show");
 								dialogDone.SendMessage("fadeOut");
 							}
-							else if ( x == 2 )
+							else if ( upgradeLevel == 2 )
 							{
-								x = 3;
+								upgradeLevel = 3;
 								guiTexture.texture = button_Tmax;
 								mdManager.UPGRADE_Speed = 3;
 								mdManager.GOLD -= 200;
@@ -172,9 +172,9 @@ public class inputTouchUpgrades : MonoBehaviour
 						}
 						else if ( gameObject.name == "slow" && gold >= 200 )
 						{
-							if ( x == 0 )
+							if ( upgradeLevel == 0 )
 							{
-								x = 1;
+								upgradeLevel = 1;
 								guiTexture.texture = button_Tx2;
 								mdManager.UPGRADE_Slow = 1;
 								mdManager.GOLD -= 200;
@@ -182,9 +182,9 @@ public class inputTouchUpgrades : MonoBehaviour
 								dialogDone.SendMessage("show");
 								dialogDone.SendMessage("fadeOut");
 							}
-							else if ( x == 1 )
+							else if ( upgradeLevel == 1 )
 							{
-								x = 2;
+								upgradeLevel = 2;
 								guiTexture.texture = button_Tx3;
 								mdManager.UPGRADE_Slow = 2;
 								mdManager.GOLD -= 200;
@@ -192,9 +192,9 @@ public class inputTouchUpgrades : MonoBehaviour
 								dialogDone.SendMessage("show");
 								dialogDone.SendMessage("fadeOut");
 							}
-							else if ( x == 2 )
+							else if ( upgradeLevel == 2 )
 							{
-								x = 3;
+								upgradeLevel = 3;
 								guiTexture.texture = button_Tmax;
 								mdManager.UPGRADE_Slow = 3;
 								mdManager.GOLD -= 200;
@@ -223,11 +223,11 @@ public class inputTouchUpgrades : MonoBehaviour
 			{
 				flagWasPressed = false;
 				
-				if ( x == 0 )
+				if ( upgradeLevel == 0 )
 					guiTexture.texture = button_Tx1;
-				else if ( x == 1 )
+				else if ( upgradeLevel == 1 )
 					guiTexture.texture = button_Tx2;
-				else if ( x == 2 )
+				else if ( upgradeLevel == 2 )
 					guiTexture.texture = button_Tx3;
 			}
 			
