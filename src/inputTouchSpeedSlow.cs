@@ -169,7 +169,7 @@ public class inputTouchSpeedSlow : MonoBehaviour
 					
 					
 					
-					if ( charges != 0 )//not max level
+					if ( charges != 0 )//charges left
 					{
 						if ( gameObject.name == "GUI_buttonSlow(Clone)" )
 						{
